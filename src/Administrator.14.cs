@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Security.Cryptography;
 
 using SimpleJSON;
-using PaperPlaneTools;
-using Facebook.MiniJSON;
 
 public partial class Administrator : CustomStructure
 {

@@ -294,7 +294,7 @@ public partial class Administrator : CustomStructure
 	}
 
 	// True/False를 적용
-	void SetLawTF(int cCode, int lawNum, bool tf)
+	public void SetLawTF(int cCode, int lawNum, bool tf)
 	{
 		// Removing first lets SetLawTF work whether or not the key exists, because Add would throw
 		// on an existing key. Remove on a missing key just returns false.

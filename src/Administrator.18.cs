@@ -186,6 +186,7 @@ public partial class Administrator : CustomStructure
         OpenWindowEvent += new EventDeligate(Nothing);
         UpdateOnUI += new UpdateUI(Nothing);
         ClickedCountryEvent += new UpdateUI(Nothing);
+        UpdateMilitaryBudget += new UpdateUI(UpdateMilitaryBudgetOnUI);
 
         #region Init (Pub.Funcs)
         

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using UnityEngine.UI;
-using Kakera;
-using Facebook.MiniJSON;
 
 public partial class Administrator : CustomStructure
 {

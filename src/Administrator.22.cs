@@ -10,6 +10,15 @@ public partial class Administrator : CustomStructure {
 	{
 		public double tempEDA;
 		public double tempKPA;
+		
+		/// <summary>
+		/// The third value has no field in this struct to go to; only the two damage amounts are kept.
+		/// </summary>
+		public DamageStruct(double eda, double kpa, float rate)
+		{
+			tempEDA = eda;
+			tempKPA = kpa;
+		}
 	}
 	
 	private struct LocationGroupSt

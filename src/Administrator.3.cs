@@ -608,6 +608,139 @@ public partial class Administrator : CustomStructure {
 	}
 
 	/// <summary>
+	/// The AI's form of SetAttack: the same launch between the two countries' positions, with the
+	/// damage that UseProductMissile_AI drew for the volley.
+	/// </summary>
+	public void SetAttack_AI(int attackerCode, int targetCode, bool apply, DamageStruct ds, int missileIndex) {
+		AttackStart_AI(attackerCode,
+		               targetCode,
+		               OBJcountry.transform.GetChild(attackerCode).position,
+		               OBJcountry.transform.GetChild(targetCode).position,
+		               apply,
+		               ds,
+		               missileIndex);
+	}
+
+	/// <summary>
+	/// The AI's form of AttackStart: the same pools, arc and flight, but the missile carries the
+	/// damage in ds, and nothing is taken from the player's stock (the AI's stock was already
+	/// spent by UseProductMissile_AI) nor recorded as the player's last attacked country.
+	/// missileIndex is the number of missiles that ds was drawn for; the whole of ds goes with the
+	/// applied missile, as newTempEDA/newTempKPA do in AttackStart.
+	/// </summary>
+	public void AttackStart_AI(int attackerCode, int targetCode, Vector3 vOrigin, Vector3 vDestination, bool apply, DamageStruct ds, int missileIndex) {
+		// Random.Range(0, 3) with ints gives 0, 1 or 2, one value for each pool, as in AttackStart.
+		int poolIndex = UnityEngine.Random.Range(0, 3);
+		if(Vector3.Distance(vOrigin, vDestination) > 1.1f){
+			if(poolIndex == 0){
+				LaunchMissile_AI(attackerCode, targetCode, vOrigin, vDestination, apply, ds, true,
+				                 OBJmissileB1, listMissileB1False, OBJoriginMissileB1, OBJdestinationMissileB1,
+				                 OBJODcenterMissileB1, laODMissileB1, OBJcCenterMissileB1, laCCMissileB1, listIndicatorB1False);
+			}else if(poolIndex == 1){
+				LaunchMissile_AI(attackerCode, targetCode, vOrigin, vDestination, apply, ds, true,
+				                 OBJmissileB2, listMissileB2False, OBJoriginMissileB2, OBJdestinationMissileB2,
+				                 OBJODcenterMissileB2, laODMissileB2, OBJcCenterMissileB2, laCCMissileB2, listIndicatorB2False);
+			}else{
+				LaunchMissile_AI(attackerCode, targetCode, vOrigin, vDestination, apply, ds, true,
+				                 OBJmissileB3, listMissileB3False, OBJoriginMissileB3, OBJdestinationMissileB3,
+				                 OBJODcenterMissileB3, laODMissileB3, OBJcCenterMissileB3, laCCMissileB3, listIndicatorB3False);
+			}
+		}else{
+			if(poolIndex == 0){
+				LaunchMissile_AI(attackerCode, targetCode, vOrigin, vDestination, apply, ds, false,
+				                 OBJmissileS1, listMissileS1False, OBJoriginMissileS1, OBJdestinationMissileS1,
+				                 OBJODcenterMissileS1, laODMissileS1, OBJcCenterMisileS1, laCCMissileS1, listIndicatorS1False);
+			}else if(poolIndex == 1){
+				LaunchMissile_AI(attackerCode, targetCode, vOrigin, vDestination, apply, ds, false,
+				                 OBJmissileS2, listMissileS2False, OBJoriginMissileS2, OBJdestinationMissileS2,
+				                 OBJODcenterMissileS2, laODMissileS2, OBJcCenterMisileS2, laCCMissileS2, listIndicatorS2False);
+			}else{
+				LaunchMissile_AI(attackerCode, targetCode, vOrigin, vDestination, apply, ds, false,
+				                 OBJmissileS3, listMissileS3False, OBJoriginMissileS3, OBJdestinationMissileS3,
+				                 OBJODcenterMissileS3, laODMissileS3, OBJcCenterMisileS3, laCCMissileS3, listIndicatorS3False);
+			}
+		}
+	}
+
+	/// <summary>
+	/// One AttackStart branch for the pool whose arrays are given: longRange lifts the circle
+	/// centre and tilts by ±3 degrees, otherwise the centre stays at the midpoint and tilts by ±15.
+	/// </summary>
+	private void LaunchMissile_AI(int attackerCode, int targetCode, Vector3 vOrigin, Vector3 vDestination, bool apply, DamageStruct ds, bool longRange,
+	                              GameObject[] OBJmissile, List<int> listMissileFalse, GameObject[] OBJorigin, GameObject[] OBJdestination,
+	                              GameObject[] OBJODcenter, LookAtConstraint[] laOD, GameObject[] OBJcCenter, LookAtConstraint[] laCC, List<int> listIndicatorFalse) {
+		int availableNumber = listIndicatorFalse[0];
+		listIndicatorFalse.RemoveAt(0);
+
+		OBJorigin[availableNumber].transform.position = vOrigin;
+		OBJdestination[availableNumber].transform.position = vDestination;
+		Vector3 vODcenter = new Vector3((vOrigin.x+vDestination.x)/2,
+		                                (vOrigin.y+vDestination.y)/2,
+		                                (vOrigin.z+vDestination.z)/2);
+		OBJODcenter[availableNumber].transform.position = vODcenter;
+		laOD[availableNumber].enabled = true;
+		laOD[availableNumber].lookAtType = LookAtConstraint.lookType.Nodes;
+		laOD[availableNumber].lookAtNodeList.Add(OBJdestination[availableNumber].transform);
+		laOD[availableNumber].lookAtAxis = LookAtConstraint.axisType.X;
+		laOD[availableNumber].upAxisType = LookAtConstraint.upType.Node;
+		laOD[availableNumber].upNode = OBJzero.transform;
+		laOD[availableNumber].upControl = LookAtConstraint.upCtrType.LootAt;
+		laOD[availableNumber].sourceAxis = LookAtConstraint.axisType.Z;
+		laOD[availableNumber].Update();
+		laOD[availableNumber].enabled = false;
+
+		Vector3 vCircleCenter = vODcenter;
+		if(longRange){
+			float bigW = Mathf.Pow(Mathf.Pow((vOrigin.x-vDestination.x),2) +
+			                       Mathf.Pow((vOrigin.y-vDestination.y),2) +
+			                       Mathf.Pow((vOrigin.z-vDestination.z),2), (float)1/2);
+			float bigWpow= Mathf.Pow(Mathf.Pow(vODcenter.x,2)+Mathf.Pow(vODcenter.y,2)+Mathf.Pow(vODcenter.z,2), (float)1/2);
+			float smallW = Mathf.Pow(3,(float)1/2)/6 * bigW/bigWpow * 0.9f;
+			vCircleCenter = new Vector3(
+				vODcenter.x+vODcenter.x*smallW,
+				vODcenter.y+vODcenter.y*smallW,
+				vODcenter.z+vODcenter.z*smallW);
+		}
+		OBJcCenter[availableNumber].transform.position = vCircleCenter;
+		OBJcCenter[availableNumber].SetActive(true);
+		laCC[availableNumber].enabled = false;
+		OBJcCenter[availableNumber].transform.localRotation = OBJODcenter[availableNumber].transform.localRotation;
+
+		int missileNumber = listMissileFalse[0];
+		listMissileFalse.RemoveAt(0);
+		OBJmissile[missileNumber].transform.position = vOrigin;
+		OBJmissile[missileNumber].SetActive(true);
+		OBJmissile[missileNumber].transform.parent = OBJcCenter[availableNumber].transform;
+		LookAtConstraint laMissile = OBJmissile[missileNumber].GetComponent<LookAtConstraint>();
+		laMissile.enabled = true;
+		laMissile.lookAtType = LookAtConstraint.lookType.Nodes;
+		laMissile.lookAtNodeList.Add(OBJzero.transform);
+		laMissile.lookAtAxis = LookAtConstraint.axisType.Z;
+		laMissile.lookAtFilp = true;
+		laMissile.upAxisType = LookAtConstraint.upType.Node;
+		laMissile.Update();
+		laMissile.enabled = false;
+		if(longRange){
+			OBJcCenter[availableNumber].transform.Rotate(UnityEngine.Random.Range(-3f,3f), 0, 0, Space.Self);
+		}else{
+			OBJcCenter[availableNumber].transform.Rotate(UnityEngine.Random.Range(-15f,15f), 0, 0, Space.Self);
+		}
+
+		MissileCommonScript tempMissile = OBJmissile[missileNumber].GetComponent<MissileCommonScript>();
+		tempMissile.attackerCountryCode = attackerCode;
+		tempMissile.targetCountryCode = targetCode;
+		tempMissile.eda = ds.tempEDA;
+		tempMissile.kpa = ds.tempKPA;
+		tempMissile.apply = apply;
+
+		StartCoroutine(RotateMissileOneDi(OBJcCenter[availableNumber],
+			OBJorigin[availableNumber],
+			OBJdestination[availableNumber],
+			availableNumber,
+			listIndicatorFalse));
+	}
+
+	/// <summary>
 	/// Spins the circle center about Y the shorter way around, then after 10 seconds hides the
 	/// helper objects and puts index back on the free list.
 	/// </summary>
@@ -641,6 +774,103 @@ public partial class Administrator : CustomStructure {
 		// The index is returned only after the objects are deactivated, so a new launch never
 		// takes a slot that is still visible.
 		listMissileIndicator.Add(index);
+	}
+
+	/// <summary>
+	/// Carries the missile (a child of OBJcCenter) along its arc from OBJori to OBJdest: the
+	/// circle centre turns one degree about its local Y every 0.02 s, over the outer side of the
+	/// arc, and CircleCenter.spinCount counts the degrees done. A flight that starts with a
+	/// spinCount above 0 (a loaded one, see RotateMissileOneDiForLoad) only does the rest. At the
+	/// end the helpers are hidden, spinCount is cleared for the next flight and index goes back to
+	/// listMissileIndicator. The missile itself is put away by the city it hits
+	/// (MissileCommonScript.UploadMissileData).
+	/// </summary>
+	IEnumerator RotateMissileOneDi(GameObject OBJcCenter, GameObject OBJori, GameObject OBJdest, int index, List<int> listMissileIndicator) {
+		CircleCenter circleCenter = OBJcCenter.GetComponent<CircleCenter>();
+		float spinAngle = GetSpinAngle(OBJcCenter, OBJori, OBJdest);
+		float spinSign = Mathf.Sign(spinAngle);
+		while(circleCenter.spinCount < Mathf.Abs(spinAngle)){
+			yield return new WaitForSeconds(0.02f);
+			// The last step is only what is left of the angle, so the missile ends on the target.
+			float step = Mathf.Min(1f, Mathf.Abs(spinAngle) - circleCenter.spinCount);
+			OBJcCenter.transform.Rotate(0, step * spinSign, 0, Space.Self);
+			circleCenter.spinCount++;
+		}
+		circleCenter.spinCount = 0;
+		OBJcCenter.SetActive(false);
+		OBJori.SetActive(false);
+		OBJdest.SetActive(false);
+		listMissileIndicator.Add(index);
+	}
+
+	/// <summary>
+	/// For a flight restored from a save: the loader rebuilds the arc with the missile at the
+	/// origin and sets CircleCenter.spinCount to the saved progress, and this turns the circle
+	/// centre by those spinCount degrees at once, so the missile is back where it was saved. The
+	/// loader starts RotateMissileOneDi right after, which flies the rest and gives index back to
+	/// listMissileIndicator, so it goes back once only; this form gives nothing back.
+	/// </summary>
+	IEnumerator RotateMissileOneDiForLoad(GameObject OBJcCenter, GameObject OBJori, GameObject OBJdest, int index, List<int> listMissileIndicator) {
+		CircleCenter circleCenter = OBJcCenter.GetComponent<CircleCenter>();
+		float spinAngle = GetSpinAngle(OBJcCenter, OBJori, OBJdest);
+		float doneAngle = Mathf.Min((float)circleCenter.spinCount, Mathf.Abs(spinAngle));
+		OBJcCenter.transform.Rotate(0, doneAngle * Mathf.Sign(spinAngle), 0, Space.Self);
+		yield break;
+	}
+
+	/// <summary>
+	/// The signed angle about the circle centre's local Y (its arc plane's normal) that takes the
+	/// missile from OBJori to OBJdest over the side facing away from OBJzero. The centre lies on
+	/// that side of the chord (or on it, for short range), so this is the larger part of the
+	/// circle: 360 minus the angle between origin and destination seen from the centre. Example:
+	/// the long-range lift gives 125 degrees between them, so the missile turns 235.
+	/// </summary>
+	float GetSpinAngle(GameObject OBJcCenter, GameObject OBJori, GameObject OBJdest) {
+		Vector3 vCenter = OBJcCenter.transform.position;
+		Vector3 vOri = OBJori.transform.position - vCenter;
+		Vector3 vDest = OBJdest.transform.position - vCenter;
+		Vector3 vOut = vCenter - OBJzero.transform.position;
+		float angle = 360f - Vector3.Angle(vOri, vDest);
+		// A positive turn about Cross(vOri, vOut) heads the missile outward first; when local Y
+		// points the other way, the turn about Y is negative.
+		if(Vector3.Dot(Vector3.Cross(vOri, vOut), OBJcCenter.transform.up) < 0f){
+			angle = -angle;
+		}
+		return angle;
+	}
+
+	/// <summary>
+	/// The angle of dest around Y, 0 to 360, counted from +X toward -Z (as CamPivotScript does).
+	/// </summary>
+	float GetAngleX360(Vector3 dest) {
+		float angle = Vector3.Angle(Vector3.right, dest);
+
+		if(Vector3.Angle(Vector3.forward, dest) > 90f) {
+			return angle;
+		}else{
+			return 360f-angle;
+		}
+	}
+
+	/// <summary>
+	/// Turns OBJ about world Y one degree every 0.02 s the way GetAngleX360 counts up, for as long
+	/// as OBJ is active (RotateMissileY hides it after 10 seconds).
+	/// </summary>
+	IEnumerator RotatePlusY(GameObject OBJ) {
+		while(OBJ.activeSelf){
+			yield return new WaitForSeconds(0.02f);
+			OBJ.transform.Rotate(0, 1, 0, Space.World);
+		}
+	}
+
+	/// <summary>
+	/// As RotatePlusY, the other way round.
+	/// </summary>
+	IEnumerator RotateMinusY(GameObject OBJ) {
+		while(OBJ.activeSelf){
+			yield return new WaitForSeconds(0.02f);
+			OBJ.transform.Rotate(0, -1, 0, Space.World);
+		}
 	}
 	
 	

@@ -9,6 +9,47 @@ using System;
 
 public partial class Administrator : CustomStructure {
 
+	#region Explosion
+
+	/// <summary>
+	/// Fills the explosion pool the way the missile pools are filled: each clone is renamed at once,
+	/// gets its pool index in Explosion1Effect.myN, is hidden and listed as free in
+	/// listExplosion1False. laExplosion1 keeps the shockwave's LookAtConstraint (child 0). The
+	/// effect folder is found here; InitWindowEffect puts its effects in it later.
+	/// </summary>
+	private void InitExplosionEffect () {
+		
+		OBJeffectFolder = GameObject.Find ("EffectFolder");
+		
+		for (int i = 0; i < OBJexplosion1.Length; i++) {
+			Instantiate (PREFexplosion1, new Vector3 (0, 0, 0), Quaternion.Euler (0, 0, 0));
+			OBJexplosion1[i] = GameObject.Find ("Explosion1(Clone)");
+			OBJexplosion1[i].name = "Explosion1_" + i.ToString ();
+			OBJexplosion1[i].transform.parent = OBJeffectFolder.transform;
+			laExplosion1[i] = OBJexplosion1[i].transform.GetChild (0).GetComponent<LookAtConstraint> ();
+			Explosion1Effect tempEffect = OBJexplosion1[i].GetComponent<Explosion1Effect> ();
+			tempEffect.myN = i;
+			OBJexplosion1[i].SetActive (false);
+			listExplosion1False.Add (i);
+		}
+		
+	}
+	
+	/// <summary>
+	/// Shows the first free explosion at the city of cityCode. Enabling it replays the effect, and
+	/// Explosion1Effect gives its index back to listExplosion1False when it ends.
+	/// </summary>
+	public void MakeExplosion (int cityCode) {
+		
+		int availableNumber = listExplosion1False[0];
+		listExplosion1False.RemoveAt (0);
+		OBJexplosion1[availableNumber].transform.position = OBJcountry.transform.GetChild (cityCode).position;
+		OBJexplosion1[availableNumber].SetActive (true);
+		
+	}
+	
+	#endregion
+
 	#region Big Bang
 
 	private void InitBigBangEffect () {

@@ -211,6 +211,10 @@ public partial class Administrator : CustomStructure
 	UILabel L_ErrorMoreMissileLabel;
 	
 	//For Time 
+	/// <summary>
+	/// The in-game calendar starts on 1 January 2015.
+	/// </summary>
+	public static readonly DateTime GameStartDate = new DateTime(2015, 1, 1, 0, 0, 0);
 	public DateTime CalenderDate		= GameStartDate;
 	/// <summary>
 	/// CalenderCount starts at 0 alongside CalenderDate; logic that advances one should keep the
@@ -525,7 +529,7 @@ public partial class Administrator : CustomStructure
 	//For Upgrade Data
 	List<float> listUpgrade_md_data					= new List<float>();
 	List<float> listUpgrade_damage_data				= new List<float>();
-	List<float> listUpgrade_production_data			= new List<float>();
+	public List<float> listUpgrade_production_data			= new List<float>();
 	
 	public int lastClickedUpgradeButtonKind			= 0;
 	public int lastClickedUpgradeLevel				= 0;

@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using ICSharpCode.SharpZipLib.Zip;
-using mapotic.model;
-using mapotic;
 using UnityEngine.UI;
-using MiniJSON;
 
 public partial class Administrator : CustomStructure
 {

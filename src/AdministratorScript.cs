@@ -607,21 +607,21 @@ public partial class Administrator : CustomStructure
 		return listLandArea[cCode];
 	}	
 	
-	void AddIncomeTaxRate(int cCode, float amount) {
+	public void AddIncomeTaxRate(int cCode, float amount) {
 		float tempFloat = listIncomeTaxRate[cCode];
 		tempFloat+=amount;
 		listIncomeTaxRate.RemoveAt(cCode);
 		listIncomeTaxRate.Insert(cCode,tempFloat);		
 	}
 
-	void AddVAT(int cCode, float amount) {
+	public void AddVAT(int cCode, float amount) {
 		float tempFloat = listVAT[cCode];
 		tempFloat+=amount;
 		listVAT.RemoveAt(cCode);
 		listVAT.Insert(cCode,tempFloat);
 	}
 	
-	void AddStandardInterestRate(int cCode, float amount){
+	public void AddStandardInterestRate(int cCode, float amount){
 		float tempFloat = listStandardInterestRate[cCode];
 		tempFloat+=amount;
 		listStandardInterestRate.RemoveAt(cCode);
@@ -642,21 +642,21 @@ public partial class Administrator : CustomStructure
 		listMilitaryBudget.Insert(cCode,tempInt);
 	}
 	
-	void SubIncomeTaxRate(int cCode, float amount) {
+	public void SubIncomeTaxRate(int cCode, float amount) {
 		float tempFloat = listIncomeTaxRate[cCode];
 		tempFloat-=amount;
 		listIncomeTaxRate.RemoveAt(cCode);
 		listIncomeTaxRate.Insert(cCode,tempFloat);		
 	}
 	
-	void SubVAT(int cCode, float amount) {
+	public void SubVAT(int cCode, float amount) {
 		float tempFloat = listVAT[cCode];
 		tempFloat-=amount;
 		listVAT.RemoveAt(cCode);
 		listVAT.Insert(cCode,tempFloat);
 	}
 	
-	void SubStandardInterestRate(int cCode, float amount){
+	public void SubStandardInterestRate(int cCode, float amount){
 		float tempFloat = listStandardInterestRate[cCode];
 		tempFloat-=amount;
 		listStandardInterestRate.RemoveAt(cCode);

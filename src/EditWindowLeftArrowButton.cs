@@ -10,7 +10,8 @@ public class EditWindowLeftArrowButton : MonoBehaviour {
 	}
 
 	private void OnClick(){
-		// Raising clickedCount ends any camera turn in progress at its next step.
+		// Raising clickedCount leaves a pending edit error label alone; the camera turn that
+		// EditWindowLeftArrowClicked starts ends any turn in progress.
 		MM.clickedCount++;
 		MM.EditWindowLeftArrowClicked();
 	}	

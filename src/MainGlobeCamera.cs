@@ -22,8 +22,9 @@ public class MainGlobeCamera : MonoBehaviour {
 
 	private IEnumerator AutoMove(Vector3 vCamera, Vector3 vDest) {
 
-		// A newer click changes the counter and ends this turn at its next step.
-		int moveSaved = MM.clickedCount;		// 버튼 눌렸는지 판별
+		// Each turn raises the counter, so a newer turn, from the select or the trial panel, ends
+		// this one at its next step.
+		int moveSaved = ++MM.cameraMoveCounter;		// 버튼 눌렸는지 판별
 
 		int div = 200;
 		Vector3 orthoVcamera = new Vector3(vCamera.x, 0f, vCamera.z);
@@ -79,7 +80,7 @@ public class MainGlobeCamera : MonoBehaviour {
 		float x100_199 = x100 / 199f;
 		float y100 = yAngle / 100f;
 		float y100_199 = y100 / 199f;
-		while((moveSaved == MM.clickedCount) && (n < div+1)) {
+		while((moveSaved == MM.cameraMoveCounter) && (n < div+1)) {
 
 			float aMove = x100 - (n-1) * x100_199;
 			float bMove = y100 - (n-1) * y100_199;

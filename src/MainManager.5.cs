@@ -607,4 +607,21 @@ public partial class MainManager : CustomStructure
 		OBJglobe.SetActive (false);
 	}
 
+	public void SetWayPointStar (Vector3 world) {
+		OBJwayPointStar.transform.position = world;
+		OBJwayPointStar.SetActive (true);
+		/* Aimed at Zero once, on placement, as Administrator.SetSelectPoint does. */
+		laWayPointStarScript.enabled = true;
+		laWayPointStarScript.Update ();
+		laWayPointStarScript.enabled = false;
+	}
+
+	IEnumerator BackgroundRotator () {
+		/* The main camera turns slowly, so the space behind the menu drifts. */
+		while (true) {
+			TSmainCamera.Rotate (0f, 1f * Time.deltaTime, 0f);
+			yield return null;
+		}
+	}
+
 }

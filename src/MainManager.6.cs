@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
-using Facebook;
-using Facebook.MiniJSON;
 using UnityEngine.SocialPlatforms;
 using GooglePlayGames;
 
@@ -39,6 +37,12 @@ public partial class MainManager : CustomStructure
 		// The shared reference is handed to PlayerInformation before the panel is hidden, because
 		// a later Find would no longer locate it.
 		PlayerInformation.OBJpurchaseSuccessPanel = OBJpurchaseSuccessPanel;
+		// A paid purchase is recorded as RestoreBillingInfo records a restored one, and the
+		// success panel is shown.
+		SIS.IAPManager.purchaseSucceededEvent += (string productId) => {
+			PlayerPrefs.SetString (productId, AES256Unified.Encrypt (productId, GID_Converter ()));
+			PlayerInformation.OBJpurchaseSuccessPanel.SetActive (true);
+		};
 		OBJtrialPanel = GameObject.Find ("TrialPanel");
 		// The black panel is made from a prefab. It is then located by the default "(Clone)" name
 		// that Instantiate gives it.
@@ -276,6 +280,18 @@ public partial class MainManager : CustomStructure
 			L_LoadGameDate [i] = GameObject.Find ("LoGameDate" + i).GetComponent<UILabel> ();
 			L_LoadSavedDate [i] = GameObject.Find ("LoSavedDate" + i).GetComponent<UILabel> ();
 			L_LoadEmpty [i] = GameObject.Find ("LoEmptyLabel" + i).GetComponent<UILabel> ();
+			// A saved slot shows the summary that Saver wrote: a list of one SaveSlotInfo, put
+			// through BinaryFormatter and Base64. An empty slot shows only its empty label.
+			L_LoadEmpty [i].gameObject.SetActive (!PlayerPrefs.HasKey ("SaveSlotInfo_" + i));
+			if (PlayerPrefs.HasKey ("SaveSlotInfo_" + i)) {
+				SaveSlotInfo slotInfo = ((List<SaveSlotInfo>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter ().Deserialize (new MemoryStream (System.Convert.FromBase64String (PlayerPrefs.GetString ("SaveSlotInfo_" + i))))) [0];
+				PlayerInformation.savedCountryCodeInSlot [i] = slotInfo.cCode;
+				S_LoadFlag [i].spriteName = slotInfo.cCode.ToString ();
+				L_LoadCountryName [i].text = slotInfo.CountryName;
+				L_LoadGameMode [i].text = slotInfo.mode == 2 ? "Asteroid Mode" : slotInfo.mode == 1 ? "SP Mode" : "Normal Mode";
+				L_LoadGameDate [i].text = slotInfo.dt_InGame.ToString ("yyyy. MM. dd");
+				L_LoadSavedDate [i].text = slotInfo.dt_savedRealTime.ToString ("yyyy. MM. dd HH:mm");
+			}
 		}
 		// The arrow's script and sprite both come from the same object, "UpperBarRight_S".
 		OBJselectRightArrow = GameObject.Find ("UpperBarRight_S");

@@ -555,6 +555,12 @@ public partial class MainManager : CustomStructure {
 		OBJloadPanel.SetActive (false);
 	}
 
+	IEnumerator PanelOnChange () {
+		onChange = true;
+		yield return new WaitForSeconds (1f);
+		onChange = false;
+	}
+
 	void GlobeCome () {
 		OBJglobe.SetActive (true);
 	}
@@ -797,6 +803,31 @@ public partial class MainManager : CustomStructure {
 			OBJglobe.SetActive (false);
 		}
 	}
+
+	// Each mode button passes its mode: 0 normal, 1 SP, 2 asteroid. The country takes the name
+	// shown on the edit panel.
+	public void ModeButtonClicked (int mode) {
+		PlayerInformation.newCountryName = L_ECountryName.text;
+		StartNewGame (clickedCountryCode, mode);
+	}
+
+	// The trial starts only once one of its countries has been picked, which shows its outliner.
+	public void TrialConfirmClicked () {
+		if (OBJtrialOuliner.activeSelf)
+			StartNewGame (clickedTrialCountryCode, 99);
+	}
+
+	void StartNewGame (int cCode, int mode) {
+		if(!onChange) {
+			beepSound.Play ();
+			StartCoroutine(PanelOnChange());
+			PlayerInformation.decidedCountryCode = cCode;
+			PlayerInformation.gameMode = mode;
+			PlayerInformation.isLoadedGame = false;
+			// The black panel's second OnEnable loads "InGame".
+			OBJblackPanel.SetActive (true);
+		}
+	}
 	#endregion
 
 	#region LoadBtn Methods
@@ -810,6 +841,17 @@ public partial class MainManager : CustomStructure {
             OBJloadPanel.animation.Play("PanelOutToRight");
 			StartCoroutine (LoadPanelOff ());
 			OBJglobe.SetActive (false);
+		}
+	}
+
+	// The slot's country (savedCountryCodeInSlot) was read with its summary in Start.
+	public void LoadSlotClicked (int slotNum) {
+		if(!onChange) {
+			beepSound.Play ();
+			StartCoroutine(PanelOnChange());
+			PlayerInformation.loadedSlotNum = slotNum;
+			PlayerInformation.isLoadedGame = true;
+			OBJblackPanel.SetActive (true);
 		}
 	}
 	#endregion

@@ -390,7 +390,6 @@ public partial class MainManager : CustomStructure
     UILabel[] L_LoadGameDate = new UILabel[3];
     UILabel[] L_LoadSavedDate = new UILabel[3];
     UILabel[] L_LoadEmpty = new UILabel[3];
-    public int clickedCountryCode;
     /// <summary>
     /// This is kept apart from clickedCountryCode, so choices on the trial panel and the select
     /// panel do not overwrite each other.

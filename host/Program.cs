@@ -1,0 +1,155 @@
+// The start: does the engine's part. It registers the two scenes, loads "Main", and then reads
+// commands, one a line, from standard input (see README.md): a touch on a button, a handler wired
+// in the scene, a tap on a city, typing, a key, waiting, and what an object shows.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Program
+{
+	public static void Main ()
+	{
+		Start ();
+		string line;
+		while ((line = Console.ReadLine ()) != null)
+			Execute (line);
+	}
+
+	/// <summary>A new run: the scenes as the scene files would build them, then "Main".</summary>
+	public static void Start ()
+	{
+		Engine.Reset ();
+		PlayerPrefs.Reload ();
+		Engine.RegisterScene ("Main", () => {
+			NewCamera ("Main Camera");
+			NewSceneObject ("MainManager", typeof (MainManager)).SetActive (true);
+		});
+		Engine.RegisterScene ("InGame", () => {
+			// The game's camera sits under CamPivot and turns a tap on a city into its raycast.
+			NewCamera ("Main Camera").transform.parent = new GameObject ("CamPivot").transform;
+			GameObject.Find ("Main Camera").AddComponent<MCameraScript> ();
+			GameObject admin = NewSceneObject ("Administrator", typeof (Administrator), typeof (Saver));
+			admin.GetComponent<Administrator> ().PREFcity.tag = "City";
+			admin.SetActive (true);
+		});
+		Engine.LoadScene ("Main");
+		Engine.Step ();
+	}
+
+	// A scene object is built inactive, so its prefab references are set before its Awake runs.
+	static GameObject NewSceneObject (string name, params Type[] scripts)
+	{
+		GameObject go = new GameObject (name);
+		go.tag = name;
+		go.SetActive (false);
+		foreach (Type t in scripts) go.AddComponent (t);
+		return go;
+	}
+
+	static GameObject NewCamera (string name)
+	{
+		GameObject go = new GameObject (name);
+		go.tag = "MainCamera";
+		go.AddComponent<Camera> ();
+		return go;
+	}
+
+	public static void Execute (string line)
+	{
+		string[] words = line.Trim ().Split (new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0 || words [0].StartsWith ("#")) return;
+		string rest = words.Length > 1 ? line.Trim ().Substring (line.Trim ().IndexOf (' ') + 1).Trim () : "";
+		switch (words [0]) {
+		case "click": Click (words [1], words.Skip (2).ToArray ()); break;
+		case "call": Call (words [1], words.Length > 2 ? string.Join (" ", words.Skip (2)) : null); break;
+		case "tap": Tap (words [1]); break;
+		case "type": Find (words [1]).GetComponent<UIInput> ().value = rest.Substring (words [1].Length).Trim (); break;
+		case "key": Input.PressKey ((KeyCode)Enum.Parse (typeof (KeyCode), words [1])); Engine.Step (); break;
+		case "wait": Engine.Run (float.Parse (words [1], CultureInfo.InvariantCulture)); break;
+		case "show": Console.WriteLine (Show (words [1])); break;
+		default: Console.WriteLine ("unknown command: " + words [0]); break;
+		}
+	}
+
+	// The active object of that name; else any of that name; else the object holding that script.
+	static GameObject Find (string name)
+	{
+		GameObject go = Engine.SceneObjects ().FirstOrDefault (o => o.name == name && o.activeInHierarchy)
+			?? Engine.SceneObjects ().FirstOrDefault (o => o.name == name);
+		if (go != null) return go;
+		Type script = typeof (MainManager).Assembly.GetType (name);
+		if (script == null) return GameObject.Find (name);
+		go = Engine.SceneObjects ().FirstOrDefault (o => o.GetComponents<Component> ().Any (c => script.IsInstanceOfType (c)));
+		if (go != null) return go;
+		go = new GameObject (name);
+		go.AddComponent (script);
+		Engine.Step ();
+		return go;
+	}
+
+	// NGUI's touch on a button: OnPress(true), OnPress(false), OnClick, with the inspector's values.
+	static void Click (string name, string[] fields)
+	{
+		GameObject go = Find (name);
+		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour> ())
+			foreach (string pair in fields) {
+				string[] kv = pair.Split ('=');
+				FieldInfo f = c.GetType ().GetField (kv [0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				if (f != null) f.SetValue (c, Convert.ChangeType (kv [1], f.FieldType, CultureInfo.InvariantCulture));
+			}
+		UICamera.hoveredObject = go;
+		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour> ()) Engine.CallMessage (c, "OnPress", true);
+		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour> ()) Engine.CallMessage (c, "OnPress", false);
+		foreach (MonoBehaviour c in go.GetComponents<MonoBehaviour> ()) Engine.CallMessage (c, "OnClick", null);
+		Engine.Step ();
+	}
+
+	// A handler wired in the scene: a public method of one of the object's components, or SetActive.
+	static void Call (string target, string argument)
+	{
+		int dot = target.LastIndexOf ('.');
+		GameObject go = Find (target.Substring (0, dot));
+		string method = target.Substring (dot + 1);
+		if (method == "SetActive") go.SetActive (bool.Parse (argument));
+		else {
+			foreach (Component c in go.GetComponents<Component> ()) {
+				MethodInfo m = c.GetType ().GetMethods ().FirstOrDefault (x => x.Name == method && x.GetParameters ().Length == (argument == null ? 0 : 1));
+				if (m == null) continue;
+				object[] args = argument == null ? null : new[] { Convert.ChangeType (argument, m.GetParameters () [0].ParameterType, CultureInfo.InvariantCulture) };
+				try {
+					object r = m.Invoke (c, args);
+					if (r is System.Collections.IEnumerator && c is MonoBehaviour) ((MonoBehaviour)c).StartCoroutine ((System.Collections.IEnumerator)r);
+				} catch (TargetInvocationException e) {
+					Engine.LogException (e.InnerException);
+				}
+				break;
+			}
+		}
+		Engine.Step ();
+	}
+
+	// A finger on a 3D object: for one frame a touch ends over it and the raycast hits its collider.
+	static void Tap (string name)
+	{
+		GameObject go = Find (name);
+		Physics.forcedHit = go.GetComponent<Collider> () ?? go.GetComponent<SphereCollider> ();
+		UICamera.hoveredObject = go;
+		Input.AddTouch (new Touch { phase = TouchPhase.Ended, tapCount = 1 });
+		Engine.Step ();
+	}
+
+	public static string Show (string name)
+	{
+		GameObject go = Find (name);
+		string s = name + ": " + (go.activeInHierarchy ? "active" : "inactive");
+		UILabel label = go.GetComponents<UILabel> ().FirstOrDefault ();
+		if (label != null) s += ", text \"" + label.text + "\"";
+		UISprite sprite = go.GetComponents<UISprite> ().FirstOrDefault ();
+		if (sprite != null) s += ", sprite " + sprite.spriteName + ", colour " + sprite.color;
+		UIInput input = go.GetComponents<UIInput> ().FirstOrDefault ();
+		if (input != null) s += ", value \"" + input.value + "\"";
+		return s;
+	}
+}
