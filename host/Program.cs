@@ -24,15 +24,24 @@ public static class Program
 		PlayerPrefs.Reload ();
 		Engine.RegisterScene ("Main", () => {
 			NewCamera ("Main Camera");
-			NewSceneObject ("MainManager", typeof (MainManager)).SetActive (true);
+			GameObject mm = NewSceneObject ("MainManager", typeof (MainManager));
+			Prefab (mm.GetComponent<MainManager> ().PREFblackPanel, "BlackPanel", null, typeof (BlackPanel));
+			mm.SetActive (true);
 		});
 		Engine.RegisterScene ("InGame", () => {
-			// The game's camera sits under CamPivot and turns a tap on a city into its raycast.
-			NewCamera ("Main Camera").transform.parent = new GameObject ("CamPivot").transform;
+			// The game's camera sits under CamPivot, which turns it, and turns a tap on a city into
+			// its raycast.
+			GameObject pivot = new GameObject ("CamPivot");
+			NewCamera ("Main Camera").transform.parent = pivot.transform;
 			GameObject.Find ("Main Camera").AddComponent<MCameraScript> ();
-			GameObject admin = NewSceneObject ("Administrator", typeof (Administrator), typeof (Saver));
-			admin.GetComponent<Administrator> ().PREFcity.tag = "City";
-			admin.SetActive (true);
+			pivot.AddComponent<CamPivotScript> ();
+			GameObject go = NewSceneObject ("Administrator", typeof (Administrator), typeof (Saver));
+			Administrator admin = go.GetComponent<Administrator> ();
+			Prefab (admin.PREFcity, "City", "City");
+			Prefab (admin.PREFcityBase, "CityBase", null, typeof (SphereCollider));
+			foreach (GameObject missile in new[] { admin.PREFmissileS1, admin.PREFmissileS2, admin.PREFmissileS3, admin.PREFmissileB1, admin.PREFmissileB2, admin.PREFmissileB3 })
+				Prefab (missile, missile.name.Replace ("PREFm", "M"), "Missile", typeof (SphereCollider), typeof (Rigidbody));
+			go.SetActive (true);
 		});
 		Engine.LoadScene ("Main");
 		Engine.Step ();
@@ -46,6 +55,15 @@ public static class Program
 		go.SetActive (false);
 		foreach (Type t in scripts) go.AddComponent (t);
 		return go;
+	}
+
+	// What a prefab's file holds that a job goes through: its name (the code finds its clones as
+	// "NAME(Clone)"), its tag and its components.
+	static void Prefab (GameObject prefab, string name, string tag, params Type[] components)
+	{
+		prefab.name = name;
+		if (tag != null) prefab.tag = tag;
+		foreach (Type t in components) prefab.AddComponent (t);
 	}
 
 	static GameObject NewCamera (string name)
@@ -65,7 +83,7 @@ public static class Program
 		case "click": Click (words [1], words.Skip (2).ToArray ()); break;
 		case "call": Call (words [1], words.Length > 2 ? string.Join (" ", words.Skip (2)) : null); break;
 		case "tap": Tap (words [1]); break;
-		case "type": Find (words [1]).GetComponent<UIInput> ().value = rest.Substring (words [1].Length).Trim (); break;
+		case "type": Type (words [1], rest.Substring (words [1].Length).Trim ()); break;
 		case "key": Input.PressKey ((KeyCode)Enum.Parse (typeof (KeyCode), words [1])); Engine.Step (); break;
 		case "wait": Engine.Run (float.Parse (words [1], CultureInfo.InvariantCulture)); break;
 		case "show": Console.WriteLine (Show (words [1])); break;
@@ -137,6 +155,15 @@ public static class Program
 		Physics.forcedHit = go.GetComponent<Collider> () ?? go.GetComponent<SphereCollider> ();
 		UICamera.hoveredObject = go;
 		Input.AddTouch (new Touch { phase = TouchPhase.Ended, tapCount = 1 });
+		Engine.Step ();
+	}
+
+	// Typing into the UIInput on NAME; its label, where it sits on the same object, shows the text.
+	static void Type (string name, string text)
+	{
+		GameObject go = Find (name);
+		go.GetComponent<UIInput> ().value = text;
+		foreach (UILabel label in go.GetComponents<UILabel> ()) label.text = text;
 		Engine.Step ();
 	}
 
