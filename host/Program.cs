@@ -25,8 +25,12 @@ public static class Program
 		Engine.RegisterScene ("Main", () => {
 			NewCamera ("Main Camera");
 			GameObject mm = NewSceneObject ("MainManager", typeof (MainManager));
+			mm.tag = "MainManager";
 			Prefab (mm.GetComponent<MainManager> ().PREFblackPanel, "BlackPanel", null, typeof (BlackPanel));
+			GameObject[] panels = ScenePanels (("MainGlobe", typeof (MainGlobeScript)), ("SuccessPurchase", typeof (SuccessPurchase)),
+				("AchievementPanel", typeof (AchievementPanel)), ("LoadPanel", typeof (LoadPanel)));
 			mm.SetActive (true);
+			foreach (GameObject p in panels) p.SetActive (true);
 		});
 		Engine.RegisterScene ("InGame", () => {
 			// The game's camera sits under CamPivot, which turns it, and turns a tap on a city into
@@ -36,12 +40,22 @@ public static class Program
 			GameObject.Find ("Main Camera").AddComponent<MCameraScript> ();
 			pivot.AddComponent<CamPivotScript> ();
 			GameObject go = NewSceneObject ("Administrator", typeof (Administrator), typeof (Saver));
+			go.tag = "Administrator";
 			Administrator admin = go.GetComponent<Administrator> ();
 			Prefab (admin.PREFcity, "City", "City");
 			Prefab (admin.PREFcityBase, "CityBase", null, typeof (SphereCollider));
 			foreach (GameObject missile in new[] { admin.PREFmissileS1, admin.PREFmissileS2, admin.PREFmissileS3, admin.PREFmissileB1, admin.PREFmissileB2, admin.PREFmissileB3 })
 				Prefab (missile, missile.name.Replace ("PREFm", "M"), "Missile", typeof (SphereCollider), typeof (Rigidbody));
+			GameObject[] panels = ScenePanels (("CountryInformationWindow", typeof (CountryInformationWindow)), ("PoliticWindow", typeof (PoliticWindow)),
+				("FindWindow", typeof (FindWindow)), ("MilitaryWindow", typeof (MilitaryWindow)), ("MissileSellWindow", typeof (SellingMissilesWindow)),
+				("AttackWindow", typeof (AttackWindow)), ("AttackDecideWindow", typeof (AttackDecideWindow)), ("DiplomacyWindow", typeof (DiplomacyWindow)),
+				("AssistanceWindow", typeof (AssistanceWindow)), ("IntelligenceWindow", typeof (IntelligenceWindow)), ("NewsWindow", typeof (NewsWindow)),
+				("MergeWindow", typeof (MergeWindow)), ("CooWindow", typeof (CooWindow)), ("NoticeWindow", typeof (NoticeWindow)),
+				("AttackHelpPanel", typeof (AttackHelpPanel)), ("DSpyHelpPanel", typeof (DiplomacyHelpPanel)), ("ASSHelpPanel", typeof (AssistanceHelpPanel)),
+				("MilitaryHelpPanel", typeof (MilitaryHelpPanel)), ("IntroPanel", typeof (IntroPanel)), ("AchieveGetPanel", typeof (AchieveGetPanel)),
+				("MergeGetPanel", typeof (MergeGetPanel)));
 			go.SetActive (true);
+			foreach (GameObject p in panels) p.SetActive (true);
 		});
 		Engine.LoadScene ("Main");
 		Engine.Step ();
@@ -51,10 +65,16 @@ public static class Program
 	static GameObject NewSceneObject (string name, params Type[] scripts)
 	{
 		GameObject go = new GameObject (name);
-		go.tag = name;
 		go.SetActive (false);
 		foreach (Type t in scripts) go.AddComponent (t);
 		return go;
+	}
+
+	// The scene's windows and panels that hold a script of their own, found by the code under
+	// these names. All of a scene's objects are there before the first of them wakes, as in Unity.
+	static GameObject[] ScenePanels (params (string name, Type script)[] panels)
+	{
+		return panels.Select (p => NewSceneObject (p.name, p.script)).ToArray ();
 	}
 
 	// What a prefab's file holds that a job goes through: its name (the code finds its clones as
