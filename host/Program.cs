@@ -24,11 +24,13 @@ public static class Program
 		PlayerPrefs.Reload ();
 		Engine.RegisterScene ("Main", () => {
 			NewCamera ("Main Camera");
+			// The panels start before MainManager, whose Start hides them: AchievementPanel finds
+			// its items in its Start while it is still active.
+			GameObject[] panels = ScenePanels (("MainGlobe", typeof (MainGlobeScript)), ("SuccessPurchase", typeof (SuccessPurchase)),
+				("AchievementPanel", typeof (AchievementPanel)), ("LoadPanel", typeof (LoadPanel)));
 			GameObject mm = NewSceneObject ("MainManager", typeof (MainManager));
 			mm.tag = "MainManager";
 			Prefab (mm.GetComponent<MainManager> ().PREFblackPanel, "BlackPanel", null, typeof (BlackPanel));
-			GameObject[] panels = ScenePanels (("MainGlobe", typeof (MainGlobeScript)), ("SuccessPurchase", typeof (SuccessPurchase)),
-				("AchievementPanel", typeof (AchievementPanel)), ("LoadPanel", typeof (LoadPanel)));
 			mm.SetActive (true);
 			foreach (GameObject p in panels) p.SetActive (true);
 		});
@@ -39,6 +41,8 @@ public static class Program
 			NewCamera ("Main Camera").transform.parent = pivot.transform;
 			GameObject.Find ("Main Camera").AddComponent<MCameraScript> ();
 			pivot.AddComponent<CamPivotScript> ();
+			// The globe's collider, which the asteroid strikes (Earth); the cities sit at its centre here.
+			NewSceneObject ("Earth", typeof (SphereCollider), typeof (Earth)).SetActive (true);
 			GameObject go = NewSceneObject ("Administrator", typeof (Administrator), typeof (Saver));
 			go.tag = "Administrator";
 			Administrator admin = go.GetComponent<Administrator> ();
@@ -46,14 +50,18 @@ public static class Program
 			Prefab (admin.PREFcityBase, "CityBase", null, typeof (SphereCollider));
 			foreach (GameObject missile in new[] { admin.PREFmissileS1, admin.PREFmissileS2, admin.PREFmissileS3, admin.PREFmissileB1, admin.PREFmissileB2, admin.PREFmissileB3 })
 				Prefab (missile, missile.name.Replace ("PREFm", "M"), "Missile", typeof (SphereCollider), typeof (Rigidbody));
+			Prefab (admin.PREFasteroid, "Asteroid", null, typeof (SphereCollider), typeof (Rigidbody), typeof (AsteroidScript));
+			Prefab (admin.PREFasteroidTrigger, "AsteroidTrigger", null, typeof (SphereCollider), typeof (Rigidbody), typeof (AsteroidTrigger));
+			Prefab (admin.PREFbigBangEffect, "BigBangEffect", null, typeof (BigBangEffect));
 			GameObject[] panels = ScenePanels (("CountryInformationWindow", typeof (CountryInformationWindow)), ("PoliticWindow", typeof (PoliticWindow)),
 				("FindWindow", typeof (FindWindow)), ("MilitaryWindow", typeof (MilitaryWindow)), ("MissileSellWindow", typeof (SellingMissilesWindow)),
-				("AttackWindow", typeof (AttackWindow)), ("AttackDecideWindow", typeof (AttackDecideWindow)), ("DiplomacyWindow", typeof (DiplomacyWindow)),
+				("AttackHelpPanel", typeof (AttackHelpPanel)), ("AttackWindow", typeof (AttackWindow)), ("AttackDecideWindow", typeof (AttackDecideWindow)), ("DiplomacyWindow", typeof (DiplomacyWindow)),
 				("AssistanceWindow", typeof (AssistanceWindow)), ("IntelligenceWindow", typeof (IntelligenceWindow)), ("NewsWindow", typeof (NewsWindow)),
 				("MergeWindow", typeof (MergeWindow)), ("CooWindow", typeof (CooWindow)), ("NoticeWindow", typeof (NoticeWindow)),
-				("AttackHelpPanel", typeof (AttackHelpPanel)), ("DSpyHelpPanel", typeof (DiplomacyHelpPanel)), ("ASSHelpPanel", typeof (AssistanceHelpPanel)),
+				("DSpyHelpPanel", typeof (DiplomacyHelpPanel)), ("ASSHelpPanel", typeof (AssistanceHelpPanel)),
 				("MilitaryHelpPanel", typeof (MilitaryHelpPanel)), ("IntroPanel", typeof (IntroPanel)), ("AchieveGetPanel", typeof (AchieveGetPanel)),
-				("MergeGetPanel", typeof (MergeGetPanel)));
+				("MergeGetPanel", typeof (MergeGetPanel)),
+				("MManageTabButton", typeof (MilitaryManageTabButton)));
 			go.SetActive (true);
 			foreach (GameObject p in panels) p.SetActive (true);
 		});
@@ -71,7 +79,8 @@ public static class Program
 	}
 
 	// The scene's windows and panels that hold a script of their own, found by the code under
-	// these names. All of a scene's objects are there before the first of them wakes, as in Unity.
+	// these names. All of a scene's objects are there before the first of them wakes, as in Unity;
+	// one that another's first OnEnable finds (AttackHelpPanel, by AttackWindow) wakes before it.
 	static GameObject[] ScenePanels (params (string name, Type script)[] panels)
 	{
 		return panels.Select (p => NewSceneObject (p.name, p.script)).ToArray ();

@@ -246,6 +246,7 @@ public partial class Administrator : CustomStructure
 
 		// Counts strikes per attacker and target pair, independent of the damage size.
 		arPiledAttacksInWar[attackerCode, targetCode]++;
+		WarEndPossibility(attackerCode, targetCode);
 	}
 
 	/// <summary>

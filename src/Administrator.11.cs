@@ -106,8 +106,8 @@ public partial class Administrator : CustomStructure {
     }
     public void SellMissileOpener(int index, int labelOrder)
     {
-        // The check allows up to 30 listed sales, but LoadSellingMissile only has 10 row objects.
-        if (listSellingMissileName.Count > 29)
+        // Up to 10 listed sales, one for each row object of LoadSellingMissile.
+        if (listSellingMissileName.Count > 9)
             return;
         int sellingMissileIndex = 0;
         // Searches the player's rows for this missile id. The loop has no bound, so an id that is
@@ -188,8 +188,7 @@ public partial class Administrator : CustomStructure {
 
     private void UpdateSellingSlotLabel()
     {
-        if (listSellingMissileName.Count > 0)
-            L_sellingSlot.text = "Selling Slots : " + listSellingMissileName.Count.ToString() + " / 10";
+        L_sellingSlot.text = "Selling Slots : " + listSellingMissileName.Count.ToString() + " / 10";
     }
 
     private void StartSellingUpdate()
@@ -218,7 +217,7 @@ public partial class Administrator : CustomStructure {
                 if (tempPeriod < 1)
                 {
                     NoticeNewsAdd(CalenderCount, "Missile '" + listSellingMissileName[i] + "' has sold. Military Budget has increased by " + listSellingMissilePrice[i].ToString() + " M$.");
-                    AddMilitaryBudget(myCountryCode, listSellingMissilePrice[i]);
+                    AddMilitaryBudget(myCountryCode, listSellingMissilePrice[i] * 1000000);
                     listSellingMissileName.RemoveAt(i);
                     listSellingMissileSeries.RemoveAt(i);
                     listSellingMissileEDam1.RemoveAt(i);
@@ -233,8 +232,7 @@ public partial class Administrator : CustomStructure {
                     removedCount++;
                 }
             }
-            // The labels are only redrawn when something sold this tick. LoadSellingMissile only
-            // writes rows that still exist, so rows past the new count keep their old contents.
+            // The labels are only redrawn when something sold this tick.
             if (removedCount > 0)
             {
                 removedCount = 0;
@@ -492,6 +490,9 @@ public partial class Administrator : CustomStructure {
     /// </summary>
     private void LoadSellingMissile()
     {
+        // All ten rows are hidden first, so the row of a sale that has been paid disappears.
+        for (int i = 0; i < 10; i++)
+            OBJsellingMissileGroup[i].SetActive(false);
         if (listSellingMissileName.Count > 0)
         {
             for (int i = 0; i < listSellingMissileName.Count; i++)

@@ -277,6 +277,7 @@ public partial class Administrator : CustomStructure
 				}
 				L_NoticeContext.text = listNoticeContext[currentNewsPage-1];
 			} else {
+				currentNewsPage = 1;
 				L_NoticeCount.text = string.Empty;
 				L_NoticeDate.text = string.Empty;
 				L_NoticeContext.text = "No News.";
@@ -576,6 +577,7 @@ public partial class Administrator : CustomStructure
 		}
 	//--------------------------Sound---------------------------
 		public void SoundEffectOff(bool on){
+			option_sfx = on;
 			// Unmuting restores each sound's saved original volume, not 1, so the mix balance set
 			// in the scene is kept.
 			if (on) {
@@ -603,6 +605,7 @@ public partial class Administrator : CustomStructure
 			}
 		}
 		public void BGMOff(bool on){
+			option_bgm = on;
 			// This restores the saved volume of the music track, for the same reason.
 			if (on) {
 				urbanChillstep.volume = original_val_urbanChillstep;
@@ -611,6 +614,7 @@ public partial class Administrator : CustomStructure
 			}
 		}
 		public void Sensitivity(float value){
+			option_sensitivity = value;
 			// The slider value is doubled. For example, 0.5 gives a camera sensitivity of 1.
 			float dimen = 2;
 			CamPivotScript.sensitivity = value * dimen;

@@ -349,6 +349,7 @@ public partial class Administrator : CustomStructure {
 		if(PlayerInformation.isLoadedGame) {
 			listProduceMissileName = listCurrentSlot[0].listProduceMissileName;
 			listProduceMissileSeries = listCurrentSlot[0].listProduceMissileSeries;
+			listProduceMissileScienceLevel = listCurrentSlot[0].listProduceMissileScienceLevel;
 			listProduceMissileEDamage1 = listCurrentSlot[0].listProduceMissileEDamage1;
 			listProduceMissileEDamageAll = listCurrentSlot[0].listProduceMissileEDamageAll;
 			listProduceMissileKillingPower1 = listCurrentSlot[0].listProduceMissileKillingPower1;

@@ -235,7 +235,7 @@ public partial class Administrator : CustomStructure {
 				if(apply){
 					// The stock is only used for the applied missile. int.Parse throws if the
 					// counter label does not hold an integer.
-					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value));
+					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value.Replace(",", string.Empty)));
 				}
 				MissileCommonScript tempMissile = OBJmissileB1[listMissileB1False[0]].GetComponent<MissileCommonScript>();
 				tempMissile.attackerCountryCode = attackerCode;
@@ -319,7 +319,7 @@ public partial class Administrator : CustomStructure {
 				OBJcCenterMissileB2[availableNumber].transform.Rotate(UnityEngine.Random.Range(-3f,3f), 0, 0, Space.Self);
 				
 				if(apply){
-					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value));
+					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value.Replace(",", string.Empty)));
 				}
 				MissileCommonScript tempMissile = OBJmissileB2[listMissileB2False[0]].GetComponent<MissileCommonScript>();
 				tempMissile.attackerCountryCode = attackerCode;
@@ -394,7 +394,7 @@ public partial class Administrator : CustomStructure {
 				OBJcCenterMissileB3[availableNumber].transform.Rotate(UnityEngine.Random.Range(-3f,3f), 0, 0, Space.Self);
 				
 				if(apply){
-					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value));
+					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value.Replace(",", string.Empty)));
 				}
 				MissileCommonScript tempMissile = OBJmissileB3[listMissileB3False[0]].GetComponent<MissileCommonScript>();
 				tempMissile.attackerCountryCode = attackerCode;
@@ -461,7 +461,7 @@ public partial class Administrator : CustomStructure {
 				OBJcCenterMisileS1[availableNumber].transform.Rotate(UnityEngine.Random.Range(-15f,15f), 0, 0, Space.Self);
 				
 				if(apply){
-					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value));
+					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value.Replace(",", string.Empty)));
 				}
 				MissileCommonScript tempMissile = OBJmissileS1[listMissileS1False[0]].GetComponent<MissileCommonScript>();
 				tempMissile.attackerCountryCode = attackerCode;
@@ -522,7 +522,7 @@ public partial class Administrator : CustomStructure {
 				OBJcCenterMisileS2[availableNumber].transform.Rotate(UnityEngine.Random.Range(-15f,15f), 0, 0, Space.Self);
 				
 				if(apply){
-					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value));
+					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value.Replace(",", string.Empty)));
 				}
 				MissileCommonScript tempMissile = OBJmissileS2[listMissileS2False[0]].GetComponent<MissileCommonScript>();
 				tempMissile.attackerCountryCode = attackerCode;
@@ -583,7 +583,7 @@ public partial class Administrator : CustomStructure {
 				OBJcCenterMisileS3[availableNumber].transform.Rotate(UnityEngine.Random.Range(-15f,15f), 0, 0, Space.Self);
 				
 				if(apply){
-					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value));
+					UseProductMissile(attackerCode, int.Parse(AW.L_AttackCounter.value.Replace(",", string.Empty)));
 				}
 				MissileCommonScript tempMissile = OBJmissileS3[listMissileS3False[0]].GetComponent<MissileCommonScript>();
 				tempMissile.attackerCountryCode = attackerCode;

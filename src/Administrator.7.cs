@@ -925,7 +925,7 @@ public partial class Administrator : CustomStructure
     private IEnumerator DiplomacyFindFriendshipCo()
     {
         int sum = 0;
-        int clickedCounter = diplomacyFriendshipClickedCountryCode;
+        int clickedCounter = diplomacyFindClickCount;
         // The view is reset and every row hidden first, so rows left over from a longer earlier
         // result do not stay visible.
         DFShipScrollView.ResetPosition();
@@ -944,10 +944,10 @@ public partial class Administrator : CustomStructure
         listResult = SearchCountryFriendship(st);
         for (int i = 0; i < listResult.Count; i++)
         {
-            // If the player clicks another country while this coroutine is still filling rows, the
-            // codes no longer match and the loop stops. A newer search can then take over the rows
-            // without two coroutines writing to them at once.
-            if (clickedCounter == diplomacyFriendshipClickedCountryCode)
+            // If the player starts another search while this coroutine is still filling rows, the
+            // click counts no longer match and the loop stops. A newer search can then take over
+            // the rows without two coroutines writing to them at once.
+            if (clickedCounter == diplomacyFindClickCount)
             {
                 // The shown value is the sum of both directions of the table, criterion→target
                 // plus target→criterion. For example, 12 and -20 display as "-8".

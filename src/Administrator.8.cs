@@ -23,7 +23,7 @@ public partial class Administrator : CustomStructure {
 		StartCoroutine(DiplomacyFindFriendshipAllCo());
 	}
 	IEnumerator DiplomacyFindFriendshipAllCo(){
-		int clickedCounter = diplomacyFriendshipClickedCountryCode;
+		int clickedCounter = diplomacyFindClickCount;
 		DFShipScrollView.ResetPosition();
 		for(int i=0; i<195; i++){
 			if(OBJFriendshipGroup[i].activeInHierarchy){
@@ -32,9 +32,9 @@ public partial class Administrator : CustomStructure {
 		}
 		int sum = 0;
 		for(int i=0; i<195; i++){
-			// A newer click changes the clicked country code, so this older coroutine stops
+			// A newer find click changes the click count, so this older coroutine stops
 			// instead of writing over the list the newer run is filling.
-			if(clickedCounter != diplomacyFriendshipClickedCountryCode){
+			if(clickedCounter != diplomacyFindClickCount){
 				break;
 			}
 			sum = 0;

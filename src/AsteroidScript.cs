@@ -28,7 +28,7 @@ public class AsteroidScript : MonoBehaviour {
 		// Each step is 1/150 unit toward the origin every 0.02 s, about 0.33 units per second.
 		initialLocation = new Vector3(initialLocation.x/150f,initialLocation.y/150f,initialLocation.z/150f); 
 		for(;;){
-			transform.Translate(initialLocation);
+			transform.Translate(initialLocation, Space.World);
 			yield return new WaitForSeconds(0.02f);
 		}
 

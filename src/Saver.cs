@@ -44,6 +44,8 @@ public class Saver : CustomStructure
     /// </summary>
     public void SaveToSlot0()
     {
+        // A trial game (mode 99) is not saved: the trial's own message shows instead.
+        if (PlayerInformation.gameMode == 99) { Admin.TrialSaveMessage(); return; }
         // The saving panel is shown for the length of this call and hidden again before the
         // success message.
         Admin.OBJsavingPanel.SetActive(true);
@@ -249,6 +251,8 @@ public class Saver : CustomStructure
     /// </summary>
     public void SaveToSlot1()
     {
+        // A trial game (mode 99) is not saved: the trial's own message shows instead.
+        if (PlayerInformation.gameMode == 99) { Admin.TrialSaveMessage(); return; }
         Admin.OBJsavingPanel.SetActive(true);
 
         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter B0 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -431,6 +435,8 @@ public class Saver : CustomStructure
     /// </summary>
     public void SaveToSlot2()
     {
+        // A trial game (mode 99) is not saved: the trial's own message shows instead.
+        if (PlayerInformation.gameMode == 99) { Admin.TrialSaveMessage(); return; }
         Admin.OBJsavingPanel.SetActive(true);
 
         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter B0 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
