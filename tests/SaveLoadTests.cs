@@ -6,17 +6,6 @@ using Xunit;
 
 public class SaveLoadTests
 {
-	// A normal game on Cameroon (30), from the main menu, after the test's own paid purchase of the
-	// pack that opens Central Africa.
-	static GameRun NewGame ()
-	{
-		GameRun run = new GameRun ();
-		SIS.IAPManager.RaisePurchaseSucceeded ("subpack_11");
-		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.CentralAfricaClicked",
-			"click CountrySelectGroup myCountryCode=30", "wait 1.5", "call MainManager.CountrySelectRightArrowClicked", "wait 1.5",
-			"call MainManager.EditWindowRightArrowClicked", "wait 1.5", "call MainManager.ModeButtonClicked 0", "wait 3");
-	}
-
 	static GameRun LoadSlot (GameRun run, int slot)
 	{
 		return run.Restart ().Do ("call MainManager.MainLoadButtonClicked", "wait 1.5", "click RealLoadButton slotNum=" + slot, "wait 3");
@@ -25,7 +14,7 @@ public class SaveLoadTests
 	[Fact]
 	public void AGameSavedInOneRunIsLoadedInTheNextWithItsState ()
 	{
-		GameRun run = NewGame ();
+		GameRun run = GameRun.NewGame ();
 		Administrator a = run.Admin;
 		Assert.Equal (0, PlayerInformation.gameMode);
 		run.Do ("wait 8", "type MNameInput Stock", "type MCountNum 10", "type MScienceNum 1", "click ProduceButton", "wait 2",
@@ -77,7 +66,7 @@ public class SaveLoadTests
 	[Fact]
 	public void ASaveIntoAUsedSlotReplacesIt ()
 	{
-		GameRun run = NewGame ().Do ("call Administrator.SaveToSlot1", "wait 2", "click SocialCheck myCode=4 isTrue=false", "wait 5");
+		GameRun run = GameRun.NewGame ().Do ("call Administrator.SaveToSlot1", "wait 2", "click SocialCheck myCode=4 isTrue=false", "wait 5");
 		string first = PlayerPrefs.GetString ("SaveSlotInfo_1");
 		run.Do ("call Administrator.SaveToSlot1");
 		Assert.Equal ("Successfully Saved into Slot #1", run.Text ("SaveSucLabel"));

@@ -8,16 +8,6 @@ using Xunit;
 /// </summary>
 public class WarTests
 {
-	// A button that the scene holds under the parents its Start reads ("Window/Group/Button").
-	static void Under (GameRun run, string path, Type script)
-	{
-		string[] names = path.Split ('/');
-		Transform t = run.Find (names [0]).transform;
-		foreach (string n in names.Skip (1)) t = t.Find (n);
-		if (t.GetComponent (script) == null) t.gameObject.AddComponent (script);
-		Engine.Step ();
-	}
-
 	// The attack counter as the player types it: the input and the label that shows it (AttackCounterL).
 	static void Counter (GameRun run, string value)
 	{
@@ -29,15 +19,6 @@ public class WarTests
 
 	static int Friendship (Administrator a, int x, int y) { return a.arFriendship [x, y] + a.arFriendship [y, x]; }
 
-	// A game of Cameroon (30), started through the main menu after the test's own purchase of its region.
-	static GameRun Full ()
-	{
-		GameRun run = new GameRun ();
-		SIS.IAPManager.RaisePurchaseSucceeded ("subpack_11");
-		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.CentralAfricaClicked",
-			"click CountrySelectGroup myCountryCode=30", "wait 1.5", "call MainManager.CountrySelectRightArrowClicked", "wait 1.5",
-			"call MainManager.EditWindowRightArrowClicked", "wait 1.5", "call MainManager.ModeButtonClicked 0", "wait 3");
-	}
 
 	[Fact]
 	public void AnAttackFliesLandsExplodesAndDamagesItsTarget ()
@@ -90,7 +71,7 @@ public class WarTests
 
 		run.Do ("tap City_5", "click AttackDecideNoButton");
 		Assert.False (run.Active ("AttackDecideWindow"));
-		Under (run, "AttackWindow/AttackGroup/AttackCancelButton", typeof (AttackCancelButton));
+		run.Under ("AttackWindow/AttackGroup/AttackCancelButton", typeof (AttackCancelButton));
 		run.Do ("click AttackCancelButton");
 		Assert.False (run.Active ("AttackWindow"));
 		Assert.Equal (0, a.UImode);
@@ -139,12 +120,12 @@ public class WarTests
 	[Fact]
 	public void AnAllyJoinsTheAttackAndTheLastAttackRepeatsIt ()
 	{
-		GameRun run = Full ();
+		GameRun run = GameRun.NewGame ();
 		Administrator a = run.Admin;
 		Assert.Equal (30, a.myCountryCode);
 		// Mauritius (112) becomes an ally (+80 both ways) through assistance.
 		run.Do ("click RButton2", "wait 0.5", "type DFShipFinderL Mauritius", "click DiplomacyFriendshipFinderButton", "wait 0.5");
-		Under (run, "DFShipG_0/PresentButton", typeof (DiplomacyPresentButton));
+		run.Under ("DFShipG_0/PresentButton", typeof (DiplomacyPresentButton));
 		run.Do ("click DiplomacyPresentButton", "wait 0.5", "type ASSWAABox 1000", "click DiplomacyAssistanceConfirmButton", "click RButton2");
 		Assert.True (Friendship (a, 30, 112) > 79);
 
@@ -229,7 +210,7 @@ public class WarTests
 		GameRun run = GameRun.Trial ();
 		Administrator a = run.Admin;
 		run.Do ("click RButton2", "wait 0.5", "type DFShipFinderL Samoa", "click DiplomacyFriendshipFinderButton", "wait 0.5");
-		Under (run, "DFShipG_0/PresentButton", typeof (DiplomacyPresentButton));
+		run.Under ("DFShipG_0/PresentButton", typeof (DiplomacyPresentButton));
 		run.Do ("click DiplomacyPresentButton", "click DiplomacyAssistanceCancelButton");
 		Assert.False (run.Active ("AssistanceWindow"));
 		Assert.True (run.Active ("DiplomacyWindow"));

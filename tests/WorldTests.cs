@@ -9,22 +9,12 @@ using Xunit;
 /// </summary>
 public class WorldTests
 {
-	// A button that the scene holds under the parents its Start reads ("Window/Group/Button").
-	static void Under (GameRun run, string path, Type script)
-	{
-		string[] names = path.Split ('/');
-		Transform t = run.Find (names [0]).transform;
-		foreach (string n in names.Skip (1)) t = t.Find (n);
-		if (t.GetComponent (script) == null) t.gameObject.AddComponent (script);
-		Engine.Step ();
-	}
-
 	[Fact]
 	public void FindACountryKeepItAsFavouriteAndMoveToIt ()
 	{
 		GameRun run = GameRun.Trial ().Do ("click FindEarthButton", "wait 0.5");
 		Assert.True (run.Active ("FindWindow"));
-		Under (run, "FindWindow/SearchGroup/SearchButton", typeof (SearchButton));
+		run.Under ("FindWindow/SearchGroup/SearchButton", typeof (SearchButton));
 		run.Do ("type FindInputLabel mala", "click SearchButton", "wait 1");
 		Assert.Equal ("Guatemala", run.Text ("CList0"));
 		Assert.False (run.Active ("CList1"));
@@ -72,7 +62,7 @@ public class WorldTests
 		run.Do ("click NewsWindowOpenButton", "click FindEarthButton");
 		Assert.Equal (-1500, a.OBJnewsWindow.transform.localPosition.y);
 
-		Under (run, "NewsBar/NewsCloseComeButton", typeof (NewsCloseComeButton));
+		run.Under ("NewsBar/NewsCloseComeButton", typeof (NewsCloseComeButton));
 		run.Do ("click NewsCloseComeButton", "click NewsCloseComeButton");
 		Assert.False (a.newsBarOpen);
 		Assert.Equal ("NewsOut", run.Find ("NewsBar").animation.playing);
