@@ -262,6 +262,10 @@ public class CamPivotScript : MonoBehaviour {
             yield return new WaitForSeconds(0.01f);
             ++n;
         }
+        // A move that ran to its end, with no newer touch or move, is over.
+        if(clickCount == clickSaved) {
+            autoMove = false;
+        }
     }
 
     /// <summary>

@@ -9,15 +9,6 @@ using Xunit;
 /// </summary>
 public class EconomyTests
 {
-	// A finger put down on the empty globe ends the camera's automatic move, which ignores taps on
-	// a city while it lasts (the start's move to the player's country leaves it on).
-	static void TouchGlobe ()
-	{
-		UICamera.hoveredObject = new GameObject ("Sky");
-		Input.AddTouch (new Touch { phase = TouchPhase.Began });
-		Engine.Step ();
-	}
-
 	// A button where the scene holds it: under the object its script reaches through its parent.
 	static GameObject Under (GameObject parent, string name, Type script)
 	{
@@ -48,8 +39,10 @@ public class EconomyTests
 	{
 		GameRun run = GameRun.Trial ();
 		Administrator a = run.Admin;
-		TouchGlobe ();
+		// A tap on a city is ignored while the camera moves to the player's country, and taken after.
 		run.Do ("tap City_5");
+		Assert.Equal (106, a.selectedCountryCode);
+		run.Do ("wait 8", "tap City_5");
 		Assert.Equal (5, a.selectedCountryCode);
 		Assert.Equal (a.GetCountryName (5), run.Text ("CountryName"));
 		Assert.Equal ("5", run.Find ("Flag").GetComponent<UISprite> ().spriteName);
@@ -123,8 +116,7 @@ public class EconomyTests
 
 		// Another country selected: the window shows its rates, and nothing can be changed.
 		float tax5 = a.GetIncomeTaxRate (5);
-		TouchGlobe ();
-		run.Do ("tap City_5");
+		run.Do ("wait 8", "tap City_5");
 		Assert.Equal (Rate (tax5), run.Text ("P_E_IncomeTaxV"));
 		run.Do ("click PoliticalArrowButton lawCode=0 up=true", "click SocialCheck myCode=18 isTrue=false");
 		Assert.Equal (tax5, a.GetIncomeTaxRate (5));
