@@ -187,12 +187,12 @@ public static class Program
 		Engine.Step ();
 	}
 
-	// Typing into the UIInput on NAME; its label, where it sits on the same object, shows the text.
+	// Typing into the UIInput on NAME; its label, on the same object, shows the text.
 	static void Type (string name, string text)
 	{
 		GameObject go = Find (name);
 		go.GetComponent<UIInput> ().value = text;
-		foreach (UILabel label in go.GetComponents<UILabel> ()) label.text = text;
+		go.GetComponent<UILabel> ().text = text;
 		Engine.Step ();
 	}
 
