@@ -804,11 +804,13 @@ public partial class MainManager : CustomStructure {
 		}
 	}
 
-	// Each mode button passes its mode: 0 normal, 1 SP, 2 asteroid. The country takes the name
-	// shown on the edit panel.
+	// Each mode button passes its mode: 0 normal, 1 SP, 2 asteroid. The buttons sit on the mode
+	// panel, which only a picked and named country reaches; the country takes the edit panel's name.
 	public void ModeButtonClicked (int mode) {
-		PlayerInformation.newCountryName = L_ECountryName.text;
-		StartNewGame (clickedCountryCode, mode);
+		if (OBJmodePanel.activeSelf) {
+			PlayerInformation.newCountryName = L_ECountryName.text;
+			StartNewGame (clickedCountryCode, mode);
+		}
 	}
 
 	// The trial starts only once one of its countries has been picked, which shows its outliner.

@@ -62,6 +62,9 @@ public class MainMenuTests
 		Assert.True (run.Active ("SelectScrollCover") && run.Active ("EaAsiaLock"));
 		Assert.Equal (0, run.MM.clickedCount);
 		Assert.False (run.Active ("CountryOutliner"));
+		// No game starts without a picked country: the mode buttons are on a panel it has not reached.
+		run.Do ("call MainManager.ModeButtonClicked 0", "wait 2");
+		Assert.Equal ("Main", Application.loadedLevelName);
 
 		SIS.IAPManager.RaisePurchaseSucceeded ("pack_200");
 		Assert.True (run.Active ("SuccessPurchase"));
