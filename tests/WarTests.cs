@@ -290,6 +290,9 @@ public class WarTests
 		Assert.False (run.Active ("MergeWindow"));
 
 		run.Do ("call Administrator.ShowHaveCities 106", "wait 1");
+		// Each city's base takes the colour of its new status.
+		Assert.Equal (new[] { "StarBaseMatGreen", "StarBaseMatPurple", "StarBaseMatBrown" },
+			fallen.Select (c => a.OBJcountry.transform.GetChild (c).GetChild (0).renderer.sharedMaterial.name));
 		Assert.Equal ("Malaysia has totally 3 Cities.", run.Text ("ShowCityMessage"));
 		Assert.Equal (new[] { "Kuala Lumpur", "Apia", "Sao Tome" }, new[] { 0, 1, 2 }.Select (i => run.Text ("ShowC_" + i)));
 		Assert.False (run.Active ("ShowC_3"));

@@ -129,7 +129,11 @@ namespace UnityEngine
 		public static Object Load (string path, Type type)
 		{
 			string name = path.Substring (path.LastIndexOf ('/') + 1);
-			if (type == typeof (Object)) type = path.StartsWith ("Audio") || path.StartsWith ("SFX") ? typeof (AudioClip) : typeof (GameObject);
+			// Untyped, the asset is of the kind its folder holds.
+			if (type == typeof (Object))
+				type = path.StartsWith ("Audio") || path.StartsWith ("SFX") ? typeof (AudioClip)
+					: path.Contains ("/Materials/") ? typeof (Material)
+					: path.StartsWith ("Animation") ? typeof (AnimationClip) : typeof (GameObject);
 			return Engine.BlankAsset (type, name);
 		}
 		public static T Load<T> (string path) where T : Object { return (T)Load (path, typeof (T)); }
