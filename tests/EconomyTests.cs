@@ -9,23 +9,11 @@ using Xunit;
 /// </summary>
 public class EconomyTests
 {
-	// A button where the scene holds it: under the object its script reaches through its parent.
-	static GameObject Under (GameObject parent, string name, Type script)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.parent = parent.transform;
-		go.AddComponent (script);
-		Engine.Step ();
-		return go;
-	}
-
 	static string Rate (float r) { return (r * 100).ToString ("N0") + "%"; }
 
-	// Opens the military window and makes COUNT missiles named NAME; the scene's MScienceNum label
-	// holds the production level, which the code only steps.
+	// Opens the military window and makes COUNT missiles named NAME at the first production level.
 	static void Produce (GameRun run, string name, int count)
 	{
-		run.Label ("MScienceNum").text = "1";
 		run.Do ("click LButton3", "click MilitaryProduceTabButton", "type MNameInput " + name, "type MCountNum " + count, "click ProduceButton");
 	}
 
@@ -58,7 +46,6 @@ public class EconomyTests
 		Assert.False (run.Active ("CountryInformationWindow"));
 		// The bottom bar slides out and back; a click during the slide is ignored.
 		GameObject bar = run.Find ("BottomBar");
-		Under (bar, "BottomCloseButton", typeof (BottomCloseButton));
 		run.Do ("click BottomCloseButton", "click BottomCloseButton");
 		Assert.False (a.bottomBarOpen);
 		Assert.Equal ("BottomBarOut", bar.animation.playing);
@@ -80,8 +67,6 @@ public class EconomyTests
 		GameObject pw = run.Find ("PoliticWindow");
 		Assert.True (pw.activeInHierarchy);
 		Assert.Equal (Rate (tax), run.Text ("P_E_IncomeTaxV"));
-		foreach (Type t in new[] { typeof (PoliticalEconomyButton), typeof (PoliticalSocialButton), typeof (PoliticalScienceButton) })
-			Under (pw, t.Name, t);
 		run.Do ("click PoliticalSocialButton");
 		Assert.True (run.Active ("P_Content2"));
 		Assert.False (run.Active ("P_Content1"));
@@ -103,13 +88,16 @@ public class EconomyTests
 		Assert.Equal (vat, a.GetVAT (my), 4);
 		Assert.Equal (interest, a.GetStandardInterestRate (my), 4);
 
-		// Internet (24) and freedom of speech (18), each made illegal and legal again.
+		// Internet (24) on the science tab and freedom of speech (18) on the social tab, each made
+		// illegal and legal again; a law's check is not on another tab.
 		run.Do ("click ScienceCheck myCode=24 isTrue=false");
+		Assert.True (a.dicLawTF [my + "_24"]);
+		run.Do ("click PoliticalScienceButton", "click ScienceCheck myCode=24 isTrue=false");
 		Assert.False (a.dicLawTF [my + "_24"]);
 		run.Do ("click ScienceCheck myCode=24 isTrue=true");
 		Assert.True (a.dicLawTF [my + "_24"]);
 		Assert.True (run.Find ("ScienceCheck").transform.GetChild (0).gameObject.activeSelf);
-		run.Do ("click SocialCheck myCode=18 isTrue=false");
+		run.Do ("click PoliticalSocialButton", "click SocialCheck myCode=18 isTrue=false");
 		Assert.False (a.dicLawTF [my + "_18"]);
 		run.Do ("click SocialCheck myCode=18 isTrue=true");
 		Assert.True (a.dicLawTF [my + "_18"]);
@@ -118,7 +106,7 @@ public class EconomyTests
 		float tax5 = a.GetIncomeTaxRate (5);
 		run.Do ("wait 8", "tap City_5");
 		Assert.Equal (Rate (tax5), run.Text ("P_E_IncomeTaxV"));
-		run.Do ("click PoliticalArrowButton lawCode=0 up=true", "click SocialCheck myCode=18 isTrue=false");
+		run.Do ("click PoliticalEconomyButton", "click PoliticalArrowButton lawCode=0 up=true", "click PoliticalSocialButton", "click SocialCheck myCode=18 isTrue=false");
 		Assert.Equal (tax5, a.GetIncomeTaxRate (5));
 		Assert.Equal (tax, a.GetIncomeTaxRate (my), 4);
 		Assert.True (a.dicLawTF [my + "_18"]);
@@ -205,21 +193,19 @@ public class EconomyTests
 		int my = a.myCountryCode;
 		Produce (run, "Hawk", 50);
 		run.Do ("wait 4", "click MilitaryManageTabButton");
-		GameObject row = a.listMissileLabelOrder.Last ();
-		Under (Under (row, "SellBack", typeof (UISprite)), "ProductSellButton", typeof (ProductSellButton));
-		run.Do ("click ProductSellButton");
+		string sell = "click " + a.listMissileLabelOrder.Last ().name + "/ProductSellButton";
+		run.Do (sell);
 		GameObject sw = run.Find ("MissileSellWindow");
 		Assert.True (sw.activeInHierarchy);
 		Assert.False (run.Active ("MilitaryWindow"));
 		Assert.Equal ("Hawk", run.Text ("SellingMissileNameL"));
 		Assert.Equal ("50", run.Text ("SellingMaxCountL"));
 		Assert.Equal ("1 M$", run.Text ("SellingProductionExpensesL"));
-		Under (sw, "SellingCancelButton", typeof (SellingCancelButton));
 		run.Do ("click SellingCancelButton");
 		Assert.False (sw.activeInHierarchy);
 		Assert.Empty (a.listSellingMissileName);
 
-		run.Do ("click ProductSellButton", "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton");
+		run.Do ("click LButton3", "click MilitaryManageTabButton", sell, "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton");
 		Assert.False (sw.activeInHierarchy);
 		Assert.True (run.Active ("MilitaryWindow"));
 		Assert.Equal (40, a.arMissileCount [my, StockRow (a, "Hawk")]);
@@ -248,11 +234,11 @@ public class EconomyTests
 		Administrator a = run.Admin;
 		Produce (run, "Hawk", 50);
 		run.Do ("wait 4", "click MilitaryManageTabButton");
-		Under (Under (a.listMissileLabelOrder.Last (), "SellBack", typeof (UISprite)), "ProductSellButton", typeof (ProductSellButton));
+		string sell = "click " + a.listMissileLabelOrder.Last ().name + "/ProductSellButton";
 		for (int i = 0; i < 10; i++)
-			run.Do ("click ProductSellButton", "type SellingCountL 1", "type SellingPrice1L 100", "click SellingDecideButton", "wait 1");
+			run.Do (sell, "type SellingCountL 1", "type SellingPrice1L 100", "click SellingDecideButton", "wait 1");
 		Assert.Equal ("Selling Slots : 10 / 10", run.Text ("MSellTotalNum"));
-		run.Do ("click ProductSellButton");
+		run.Do (sell);
 		Assert.False (run.Active ("MissileSellWindow"));
 		Assert.Equal (10, a.listSellingMissileName.Count);
 		Assert.Equal (40, a.arMissileCount [a.myCountryCode, StockRow (a, "Hawk")]);

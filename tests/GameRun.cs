@@ -44,23 +44,13 @@ public sealed class GameRun
 
 	/// <summary>A full game, started from the main menu after the test's own paid purchase of the
 	/// pack that opens the country's region (by default Cameroon, 30, in Central Africa).</summary>
-	public static GameRun NewGame (string pack = "subpack_11", string region = "CentralAfricaClicked", int country = 30, int mode = 0)
+	public static GameRun NewGame (string pack = "subpack_11", string tab = "AfricaTabClicked", int region = 11, int country = 30, int mode = 0)
 	{
 		GameRun run = new GameRun ();
 		SIS.IAPManager.RaisePurchaseSucceeded (pack);
-		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager." + region,
+		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager." + tab, "click InnerTabButton groupCode=" + region,
 			"click CountrySelectGroup myCountryCode=" + country, "wait 1.5", "call MainManager.CountrySelectRightArrowClicked", "wait 1.5",
 			"call MainManager.EditWindowRightArrowClicked", "wait 1.5", "call MainManager.ModeButtonClicked " + mode, "wait 3");
-	}
-
-	/// <summary>A button that the scene holds under the parents its Start reads ("Window/Group/Button").</summary>
-	public void Under (string path, Type script)
-	{
-		string[] names = path.Split ('/');
-		Transform t = Find (names [0]).transform;
-		foreach (string n in names.Skip (1)) t = t.Find (n);
-		if (t.GetComponent (script) == null) t.gameObject.AddComponent (script);
-		Engine.Step ();
 	}
 
 	public string Text (string name) { return Label (name).text; }

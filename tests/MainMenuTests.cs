@@ -144,7 +144,7 @@ public class MainMenuTests
 	[Fact]
 	public void TheLoadPanelShowsTheSlotsAndASavedSlotResumes ()
 	{
-		GameRun run = NewGame ("Nippon", 2).Do ("call Administrator.SaveToSlot1", "wait 1");
+		GameRun run = NewGame ("Nippon", 2).Do ("key Escape", "call Administrator.SaveToSlot1", "wait 1");
 		run.NoExceptions ();
 		PlayerInformation.decidedCountryCode = 0;
 		PlayerInformation.gameMode = 0;
@@ -192,6 +192,38 @@ public class MainMenuTests
 	}
 
 	[Fact]
+	public void ThePurchaseAndTrialChecksHoldAgainstWhatNoPlayerCanTouch ()
+	{
+		StringWriter output = new StringWriter ();
+		TextWriter console = Console.Out;
+		Console.SetOut (output);
+		try {
+			// Handlers and buttons of hidden panels, a field of MainManager, a window that code opens.
+			GameRun run = new GameRun ().Do ("type E_CountryNameL Kabulistan", "call MainManager.EditWindowRightArrowClicked", "wait 1.5",
+				"call MainManager.ModeButtonClicked 0", "click EditWindowLeftArrowButton", "click CountrySelectRightArrow",
+				"click MainManager clickedCount=1 clickedCountryCode=85", "call ModePanel.SetActive true", "call BlackPanel(Clone).SetActive true",
+				"wait 2");
+			Assert.Equal ("Main", Application.loadedLevelName);
+			Assert.Equal (8, output.ToString ().Split ('\n').Count (l => l.StartsWith ("refused: ")));
+			// A locked list's cover stays, and a paid list holds only its own region's countries.
+			SIS.IAPManager.RaisePurchaseSucceeded ("subpack_4");
+			run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.AsiaTabClicked", "click InnerTabButton groupCode=3",
+				"call SelectScrollCover.SetActive false", "click CountrySelectGroup myCountryCode=91", "click InnerTabButton groupCode=4",
+				"click CountrySelectGroup myCountryCode=85");
+			Assert.Equal (0, run.MM.clickedCount);
+			Assert.False (run.Active ("CountryOutliner"));
+			// The trial panel offers its three countries only.
+			run = new GameRun ().Do ("call MainManager.TrialStartButtonClicked", "wait 1.5", "click TrialCountryGroup myCountryCode=185",
+				"call TrialOutliner.SetActive true", "call MainManager.TrialConfirmClicked", "wait 2");
+			Assert.Equal ("Main", Application.loadedLevelName);
+			Assert.Equal (12, output.ToString ().Split ('\n').Count (l => l.StartsWith ("refused: ")));
+			run.NoExceptions ();
+		} finally {
+			Console.SetOut (console);
+		}
+	}
+
+	[Fact]
 	public void TheAchievementsPanelShowsTheAchievementsHeld ()
 	{
 		GameRun run = new GameRun ();
@@ -221,9 +253,8 @@ public class MainMenuTests
 	[Fact]
 	public void BuyingAPackAtTheStoreUnlocksNothing ()
 	{
-		GameRun run = new GameRun ().Do ("click ContinentalPackBuyButton groupCode=200", "click SubPackBuyButton groupCode=3",
-			"click BuyAllPackButton groupCode=1000", "wait 1", "call MainManager.GameStartButtonClicked", "wait 1.5",
-			"call MainManager.AsiaTabClicked", "click InnerTabButton groupCode=3");
+		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click ContinentalPackBuyButton groupCode=200",
+			"click SubPackBuyButton groupCode=3", "click BuyAllPackButton groupCode=1000", "wait 1", "call MainManager.AsiaTabClicked", "click InnerTabButton groupCode=3");
 		Assert.False (PlayerPrefs.HasKey ("pack_200") || PlayerPrefs.HasKey ("subpack_3") || PlayerPrefs.HasKey ("pack_1000"));
 		Assert.False (run.Active ("SuccessPurchase"));
 		Assert.True (run.Active ("SelectScrollCover") && run.Active ("EaAsiaLock"));

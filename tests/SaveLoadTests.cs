@@ -17,9 +17,9 @@ public class SaveLoadTests
 		GameRun run = GameRun.NewGame ();
 		Administrator a = run.Admin;
 		Assert.Equal (0, PlayerInformation.gameMode);
-		run.Do ("wait 8", "type MNameInput Stock", "type MCountNum 10", "type MScienceNum 1", "click ProduceButton", "wait 2",
-			"type MNameInput Hawk", "type MCountNum 100", "type MScienceNum 2", "click ProduceButton", "wait 1",
-			"click SocialCheck myCode=4 isTrue=false", "key E");
+		run.Do ("wait 8", "click LButton3", "click MilitaryProduceTabButton", "type MNameInput Stock", "type MCountNum 10", "click ProduceButton", "wait 2",
+			"type MNameInput Hawk", "type MCountNum 100", "click ScienceRightArrow", "click ProduceButton", "wait 1",
+			"click LButton1", "click PoliticalSocialButton", "click SocialCheck myCode=4 isTrue=false", "key E");
 		Assert.True (run.Active ("SaveWindow"));
 		int day = a.CalenderCount, stock = a.arMissileLength [30];
 		double budget = a.listMilitaryBudget [30];
@@ -66,7 +66,8 @@ public class SaveLoadTests
 	[Fact]
 	public void ASaveIntoAUsedSlotReplacesIt ()
 	{
-		GameRun run = GameRun.NewGame ().Do ("call Administrator.SaveToSlot1", "wait 2", "click SocialCheck myCode=4 isTrue=false", "wait 5");
+		GameRun run = GameRun.NewGame ().Do ("key Escape", "call Administrator.SaveToSlot1", "wait 2", "click LButton1", "click PoliticalSocialButton",
+			"click SocialCheck myCode=4 isTrue=false", "wait 5", "key Escape");
 		string first = PlayerPrefs.GetString ("SaveSlotInfo_1");
 		run.Do ("call Administrator.SaveToSlot1");
 		Assert.Equal ("Successfully Saved into Slot #1", run.Text ("SaveSucLabel"));

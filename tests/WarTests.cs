@@ -8,13 +8,6 @@ using Xunit;
 /// </summary>
 public class WarTests
 {
-	// The attack counter as the player types it: the input and the label that shows it (AttackCounterL).
-	static void Counter (GameRun run, string value)
-	{
-		run.Do ("type AttackCounterBox " + value);
-		run.Label ("AttackCounterL").text = value;
-	}
-
 	static string CounterValue (GameRun run) { return run.Find ("AttackCounterBox").GetComponent<UIInput> ().value; }
 
 	static int Friendship (Administrator a, int x, int y) { return a.arFriendship [x, y] + a.arFriendship [y, x]; }
@@ -32,23 +25,25 @@ public class WarTests
 		Assert.True (run.Active ("AttackDecideWindow"));
 		Assert.Contains ("Antigua and Barbuda", run.Text ("AttackDecideMessage"));
 
-		Counter (run, "1");
+		// The counter starts at 1; its label shows what the buttons and typing put in the box.
 		run.Do ("click UnitCounterPlusButton amount=1");
 		Assert.Equal ("2", CounterValue (run));
+		Assert.Equal ("2", run.Text ("AttackCounterL"));
 		run.Do ("click UnitCounterDownButton amount=1", "click UnitCounterDownButton amount=1");
 		Assert.Equal ("1", CounterValue (run));
 		run.Do ("click AttackMaxButton");
 		Assert.Equal ("309", CounterValue (run));
+		Assert.Equal ("309", run.Text ("AttackCounterL"));
 
 		// More than the stock does nothing and leaves the window open.
-		Counter (run, "400");
-		run.Do ("click AttackDecideYesButton");
+		run.Do ("type AttackCounterBox 400", "click AttackDecideYesButton");
 		Assert.Equal (309, a.GetTotalProductMissileCount (106));
 		Assert.True (run.Active ("AttackDecideWindow"));
+		run.Do ("click AttackDecideNoButton");
+		Assert.False (run.Active ("AttackDecideWindow"));
 
 		// The globe is blank, so every city sits at the origin: the two missiles hit the target at launch.
-		Counter (run, "2");
-		run.Do ("click AttackDecideYesButton");
+		run.Do ("tap City_5", "click UnitCounterPlusButton amount=1", "click AttackMaxButton", "type AttackCounterBox 2", "click AttackDecideYesButton");
 		Assert.False (run.Active ("AttackDecideWindow"));
 		Assert.Equal (307, a.GetTotalProductMissileCount (106));
 		Assert.True (a.listAmountDamagePop [5] > 0);
@@ -71,7 +66,6 @@ public class WarTests
 
 		run.Do ("tap City_5", "click AttackDecideNoButton");
 		Assert.False (run.Active ("AttackDecideWindow"));
-		run.Under ("AttackWindow/AttackGroup/AttackCancelButton", typeof (AttackCancelButton));
 		run.Do ("click AttackCancelButton");
 		Assert.False (run.Active ("AttackWindow"));
 		Assert.Equal (0, a.UImode);
@@ -85,9 +79,7 @@ public class WarTests
 		Administrator a = run.Admin;
 		a.OBJcountry.transform.GetChild (106).position = new Vector3 (5, 0, 0);
 		a.OBJcountry.transform.GetChild (5).position = new Vector3 (0, 5, 0);
-		run.Do ("click RButton1", "wait 1", "tap City_5");
-		Counter (run, "1");
-		run.Do ("click AttackDecideYesButton", "wait 2");
+		run.Do ("click RButton1", "wait 1", "tap City_5", "click AttackDecideYesButton", "wait 2");
 		GameObject missile = Engine.SceneObjects ().Single (g => g.activeInHierarchy && g.GetComponent<MissileCommonScript> () != null
 			&& g.GetComponent<MissileCommonScript> ().attackerCountryCode == 106);
 		Assert.True (missile.transform.position.magnitude > 6);
@@ -103,14 +95,13 @@ public class WarTests
 	{
 		GameRun run = GameRun.Trial ();
 		Administrator a = run.Admin;
-		run.Do ("click LButton3", "click MilitaryProduceTabButton", "type MScienceNum 1", "type MNameInput Hawk", "type MCountNum 700",
+		run.Do ("click LButton3", "click MilitaryProduceTabButton", "type MNameInput Hawk", "type MCountNum 700",
 			"click ProduceButton", "wait 40", "click LButton3");
 		Assert.Equal (1009, a.GetTotalProductMissileCount (106));
 		run.Do ("click RButton1", "wait 1", "tap City_5");
-		Counter (run, "999");
-		run.Do ("click UnitCounterPlusButton amount=10");
+		run.Do ("type AttackCounterBox 999", "click UnitCounterPlusButton amount=10");
 		Assert.Equal ("1,009", CounterValue (run));
-		Counter (run, CounterValue (run));
+		Assert.Equal ("1,009", run.Text ("AttackCounterL"));
 		run.Do ("click AttackDecideYesButton");
 		Assert.Equal (0, a.GetTotalProductMissileCount (106));
 		Assert.True (a.listAmountDamagePop [5] > 0);
@@ -125,8 +116,7 @@ public class WarTests
 		Assert.Equal (30, a.myCountryCode);
 		// Mauritius (112) becomes an ally (+80 both ways) through assistance.
 		run.Do ("click RButton2", "wait 0.5", "type DFShipFinderL Mauritius", "click DiplomacyFriendshipFinderButton", "wait 0.5");
-		run.Under ("DFShipG_0/PresentButton", typeof (DiplomacyPresentButton));
-		run.Do ("click DiplomacyPresentButton", "wait 0.5", "type ASSWAABox 1000", "click DiplomacyAssistanceConfirmButton", "click RButton2");
+		run.Do ("click DFShipG_0/DiplomacyPresentButton", "wait 0.5", "type ASSWAABox 1000", "click DiplomacyAssistanceConfirmButton", "click RButton2");
 		Assert.True (Friendship (a, 30, 112) > 79);
 
 		run.Do ("click CooButton", "wait 7");
@@ -139,9 +129,7 @@ public class WarTests
 		Assert.False (run.Active ("CooWindow"));
 
 		int ally = a.GetTotalProductMissileCount (112);
-		run.Do ("tap City_5");
-		Counter (run, "2");
-		run.Do ("click AttackDecideYesButton", "wait 1");
+		run.Do ("tap City_5", "type AttackCounterBox 2", "click AttackDecideYesButton", "wait 1");
 		Assert.Equal (27, a.GetTotalProductMissileCount (30));
 		Assert.True (a.GetTotalProductMissileCount (112) < ally);
 		Assert.True (a.GotDamageStruct [5].arGDP [112] > 0);
@@ -152,13 +140,21 @@ public class WarTests
 		run.Do ("click CooButton", "click CooCloseButton");
 		Assert.False (run.Active ("CooWindow"));
 
-		run.Do ("click RButton1", "wait 0.5");
-		Counter (run, "1");
-		run.Do ("wait 15");
+		run.Do ("click RButton1", "wait 0.5", "type AttackCounterBox 1", "wait 15");
 		double damage = a.GotDamageStruct [5].arGDP [30];
 		run.Do ("click LastAttackCountryButton");
 		Assert.Equal (26, a.GetTotalProductMissileCount (30));
 		Assert.True (a.GotDamageStruct [5].arGDP [30] > damage);
+		run.NoExceptions ();
+	}
+
+	[Fact]
+	public void ATrialReachesNoJointAttackThroughWindowsItCannotOpen ()
+	{
+		GameRun run = GameRun.Trial ().Do ("call AssistanceWindow.SetActive true", "type ASSWAABox 1000", "click DiplomacyAssistanceConfirmButton",
+			"call CooWindow.SetActive true", "click CooGroup_0", "click CooSelectButton");
+		Assert.False (run.Admin.pincerMovementOn);
+		Assert.False (run.Active ("CooWindow") || run.Active ("AssistanceWindow"));
 		run.NoExceptions ();
 	}
 
@@ -210,12 +206,11 @@ public class WarTests
 		GameRun run = GameRun.Trial ();
 		Administrator a = run.Admin;
 		run.Do ("click RButton2", "wait 0.5", "type DFShipFinderL Samoa", "click DiplomacyFriendshipFinderButton", "wait 0.5");
-		run.Under ("DFShipG_0/PresentButton", typeof (DiplomacyPresentButton));
-		run.Do ("click DiplomacyPresentButton", "click DiplomacyAssistanceCancelButton");
+		run.Do ("click DFShipG_0/DiplomacyPresentButton", "click DiplomacyAssistanceCancelButton");
 		Assert.False (run.Active ("AssistanceWindow"));
 		Assert.True (run.Active ("DiplomacyWindow"));
 
-		run.Do ("click DiplomacyPresentButton", "wait 0.5");
+		run.Do ("click DFShipG_0/DiplomacyPresentButton", "wait 0.5");
 		Assert.True (run.Active ("AssistanceWindow"));
 		Assert.Equal ("Samoa", run.Text ("ASSWCountryName"));
 		Assert.Equal ("[00ff00]+" + Friendship (a, 106, 148) + "[-]", run.Text ("ASSFPreviousNum"));
@@ -267,9 +262,7 @@ public class WarTests
 		int[] missiles = { 65, 105, 139 };
 		run.Do ("click RButton1", "wait 1");
 		for (int k = 0; k < 3; k++) {
-			run.Do ("tap City_" + fallen [k]);
-			Counter (run, missiles [k].ToString ());
-			run.Do ("click AttackDecideYesButton", "wait 0.5");
+			run.Do ("tap City_" + fallen [k], "type AttackCounterBox " + missiles [k], "click AttackDecideYesButton", "wait 0.5");
 		}
 		run.Do ("wait 8");
 		Assert.True (run.Active ("MergeWindow"));
@@ -289,7 +282,7 @@ public class WarTests
 		Assert.Equal (154, a.GetGroupCode (154));
 		Assert.False (run.Active ("MergeWindow"));
 
-		run.Do ("call Administrator.ShowHaveCities 106", "wait 1");
+		run.Do ("click BottomBarButton", "call ShowCityWindow.SetActive true", "call Administrator.ShowHaveCities 106", "wait 1");
 		// Each city's base takes the colour of its new status.
 		Assert.Equal (new[] { "StarBaseMatGreen", "StarBaseMatPurple", "StarBaseMatBrown" },
 			fallen.Select (c => a.OBJcountry.transform.GetChild (c).GetChild (0).renderer.sharedMaterial.name));

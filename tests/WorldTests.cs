@@ -14,7 +14,6 @@ public class WorldTests
 	{
 		GameRun run = GameRun.Trial ().Do ("click FindEarthButton", "wait 0.5");
 		Assert.True (run.Active ("FindWindow"));
-		run.Under ("FindWindow/SearchGroup/SearchButton", typeof (SearchButton));
 		run.Do ("type FindInputLabel mala", "click SearchButton", "wait 1");
 		Assert.Equal ("Guatemala", run.Text ("CList0"));
 		Assert.False (run.Active ("CList1"));
@@ -62,7 +61,6 @@ public class WorldTests
 		run.Do ("click NewsWindowOpenButton", "click FindEarthButton");
 		Assert.Equal (-1500, a.OBJnewsWindow.transform.localPosition.y);
 
-		run.Under ("NewsBar/NewsCloseComeButton", typeof (NewsCloseComeButton));
 		run.Do ("click NewsCloseComeButton", "click NewsCloseComeButton");
 		Assert.False (a.newsBarOpen);
 		Assert.Equal ("NewsOut", run.Find ("NewsBar").animation.playing);
@@ -116,10 +114,10 @@ public class WorldTests
 		foreach (string[] h in new[] {
 			new[] { "click RButton1", "click AttackHelpButton", "click AttackHelpNextButton", "click AttackHelpPrevButton", "click AttackHelpCloseButton", "AttackHelpPanel", "AttackHelpText" },
 			new[] { "click RButton2", "click DiplomacyHelpButton", "click DiplomacyHelpNextButton", "click DiplomacyHelpPrevButton", "click DiplomacyHelpCloseButton", "DSpyHelpPanel", "DSpyHelpText" },
-			new[] { "wait 0", "click AssistanceHelpButton", "click AssistanceHelpNextButton", "click AssistanceHelpPrevButton", "click AssistanceHelpCloseButton", "ASSHelpPanel", "ASSHelpText" },
+			new[] { "type DFShipFinderL Samoa;click DiplomacyFriendshipFinderButton;wait 0.5;click DFShipG_0/DiplomacyPresentButton", "click AssistanceHelpButton", "click AssistanceHelpNextButton", "click AssistanceHelpPrevButton", "click AssistanceHelpCloseButton", "ASSHelpPanel", "ASSHelpText" },
 			new[] { "click LButton3", "click MilitaryHelpButton", "click MilitaryHelpNextButton", "click MilitaryHelpPrevButton", "click MilitaryHelpCloseButton", "MilitaryHelpPanel", "MilitaryHelpText" },
 			new[] { "click LButton1", "call Administrator.PoliticHelpButtonClicked", "call Administrator.PoliticHelpNextButton", "call Administrator.PoliticHelpPrevButton", "call Administrator.PoliticHelpCloseButton", "PolHelpPanel", "PolHelpText" } }) {
-			run.Do (h [0], "wait 1", h [1], h [3]);
+			run.Do (h [0].Split (';')).Do ("wait 1", h [1], h [3]);
 			Assert.True (run.Active (h [5]), h [5]);
 			string first = run.Text (h [6]);
 			run.Do (h [2]);
@@ -134,6 +132,22 @@ public class WorldTests
 			run.Do (h [4]);
 			Assert.False (run.Active (h [5]), h [5]);
 		}
+		run.NoExceptions ();
+	}
+
+	[Fact]
+	public void ADragTurnsTheGlobeAndAPinchZoomsBothCameras ()
+	{
+		GameRun run = GameRun.Trial ().Do ("wait 8");
+		Transform pivot = run.Find ("CamPivot").transform;
+		Vector3 turned = pivot.eulerAngles;
+		run.Do ("drag 60 0");
+		Assert.NotEqual (turned.y, pivot.eulerAngles.y, 1);
+		Camera camera = run.Find ("Main Camera").GetComponent<Camera> ();
+		float size = camera.orthographicSize;
+		run.Do ("pinch 100");
+		Assert.True (camera.orthographicSize < size);
+		Assert.Equal (camera.orthographicSize, camera.transform.GetChild (0).GetComponent<Camera> ().orthographicSize);
 		run.NoExceptions ();
 	}
 
@@ -187,9 +201,7 @@ public class WorldTests
 	[Fact]
 	public void AnAttackedCountryOffersTheWarsEndAndMergingTheWorldWins ()
 	{
-		GameRun run = GameRun.Trial ().Do ("click RButton1", "wait 1", "tap City_5", "call City_5.OnClickCityAttack2", "type AttackCounterBox 1");
-		run.Label ("AttackCounterL").text = "1";
-		run.Do ("click AttackDecideYesButton", "wait 15");
+		GameRun run = GameRun.Trial ().Do ("click RButton1", "wait 1", "tap City_5", "click AttackDecideYesButton", "wait 15");
 		Assert.True (run.Active ("WarEndWindow"));
 		Assert.Equal ("Antigua and Barbuda proposed to end this wasteful war.", run.Text ("WarEndMessage"));
 		Assert.Equal ("5", run.Find ("WarEndFlag").GetComponent<UISprite> ().spriteName);
@@ -225,7 +237,7 @@ public class WorldTests
 	public void InAsteroidModeTheAsteroidComesStrikesAndDamages ()
 	{
 		// The region stays locked until the store reports its purchase.
-		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.SouthEastAsiaClicked");
+		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.AsiaTabClicked", "call MainManager.SouthEastAsiaClicked");
 		Assert.True (run.Active ("SelectScrollCover"));
 		SIS.IAPManager.RaisePurchaseSucceeded ("subpack_4");
 		run.Do ("call MainManager.SouthEastAsiaClicked", "click CountrySelectGroup myCountryCode=106", "wait 1",
