@@ -496,10 +496,11 @@ public partial class Administrator : CustomStructure {
 	
 	public void OpenWarEndWindow () {
 		
-		// Offers form a first-in, first-out queue. Each one is removed as soon as it is shown, so
-		// an empty queue leaves the window in its current state.
+		// Offers form a first-in, first-out queue. Each one is removed as soon as it is shown, and
+		// its proposer is kept for Yes; an empty queue leaves the window in its current state.
 		if (listWarEndProposerCode.Count > 0) {
 			
+			warEndProposerCode = listWarEndProposerCode[0];
 			S_WarEndFlag.spriteName = listWarEndProposerCode[0].ToString ();
 			
 			if (Application.systemLanguage == SystemLanguage.Korean) {
@@ -517,7 +518,26 @@ public partial class Administrator : CustomStructure {
 	
 	public void WarEndYesClicked () {
 		
-		// Accepting shows the next queued offer if there is one; otherwise the window stays open.
+		// Accepting ends the war with the shown proposer as the AI's deals do, then shows the next
+		// queued offer if there is one; otherwise the window closes.
+		arFriendship[myCountryCode,warEndProposerCode] = -5;
+		arFriendship[warEndProposerCode,myCountryCode] = -5;
+		
+		if (Application.systemLanguage == SystemLanguage.Korean) {
+			MakeNews(myCountryCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (warEndProposerCode)+".");
+			MakeNews(warEndProposerCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (myCountryCode)+".");
+		} else {
+			MakeNews(myCountryCode,"Established diplomatic relations with "+GetCountryName (warEndProposerCode)+".");
+			MakeNews(warEndProposerCode,"Established diplomatic relations with "+GetCountryName (myCountryCode)+".");
+		}
+		
+		arWarMode[myCountryCode] = false;
+		arWarMode[warEndProposerCode] = false;
+		
+		arPiledAttacksInWar[myCountryCode,warEndProposerCode] = 0;
+		arPiledAttacksInWar[warEndProposerCode,myCountryCode] = 0;
+		
+		OBJwarEndWindow.SetActive(false);
 		OpenWarEndWindow ();
 		
 	}

@@ -174,6 +174,7 @@ public partial class Administrator : CustomStructure
 	
 	//For WarEnd General Functions
 	List<int> listWarEndProposerCode		= new List<int>();
+	int warEndProposerCode					= 0;
 	UISprite S_WarEndFlag;
 	UILabel L_WarEndMessage;
 	

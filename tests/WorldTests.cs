@@ -193,10 +193,8 @@ public class WorldTests
 		Assert.True (run.Active ("WarEndWindow"));
 		Assert.Equal ("Antigua and Barbuda proposed to end this wasteful war.", run.Text ("WarEndMessage"));
 		Assert.Equal ("5", run.Find ("WarEndFlag").GetComponent<UISprite> ().spriteName);
-		// Yes shows the next offer queued; with none the window stays.
+		// Yes ends the war; with no other offer queued the window closes.
 		run.Do ("call Administrator.WarEndYesClicked");
-		Assert.True (run.Active ("WarEndWindow"));
-		run.Do ("call Administrator.WarEndNoClicked");
 		Assert.False (run.Active ("WarEndWindow"));
 
 		Assert.False (run.Active ("ResultWindow"));
@@ -206,6 +204,25 @@ public class WorldTests
 		Assert.Equal ("You Win!", run.Text ("WinTitle"));
 		Assert.Equal ("Merged Cities : 98", run.Text ("MergedCityLabel"));
 		Assert.True (run.Active ("ContinueButton"));
+		run.NoExceptions ();
+	}
+
+	[Fact]
+	public void YesToTheWarsEndMakesPeaceWithTheProposer ()
+	{
+		GameRun run = GameRun.Trial ().Do ("click RButton1", "wait 1", "tap City_5", "call City_5.OnClickCityAttack2",
+			"type AttackCounterBox 1", "type AttackCounterL 1", "click AttackDecideYesButton", "wait 15");
+		Administrator a = run.Admin;
+		Assert.True (run.Active ("WarEndWindow"));
+		Assert.Equal (1, a.arPiledAttacksInWar [106, 5]);
+		run.Do ("call Administrator.WarEndYesClicked");
+		Assert.Equal (-5, a.arFriendship [106, 5]);
+		Assert.Equal (-5, a.arFriendship [5, 106]);
+		Assert.False (a.arWarMode [106] || a.arWarMode [5]);
+		Assert.Equal (0, a.arPiledAttacksInWar [106, 5] + a.arPiledAttacksInWar [5, 106]);
+		run.Do ("wait 2");
+		foreach (string news in new[] { "Established diplomatic relations with Antigua and Barbuda.", "Established diplomatic relations with Malaysia." })
+			Assert.Contains (Enumerable.Range (0, 20), i => run.Text ("NewsContent_" + i) == news);
 		run.NoExceptions ();
 	}
 
