@@ -341,9 +341,9 @@ public partial class Administrator : CustomStructure {
 	}
 
 	/// <summary>
-	/// Restores the production queue from the loaded slot, and only for a loaded game. Each field
-	/// is set from the slot's matching list, so entries at the same index describe the same queued
-	/// production.
+	/// Restores the production queue and the missiles put up for sale from the loaded slot, and only
+	/// for a loaded game. Each field is set from the slot's matching list, so entries at the same
+	/// index describe the same queued production or sale; the sales' rows are shown again.
 	/// </summary>
 	private void InitLoadSavedProduceMissile() {
 		if(PlayerInformation.isLoadedGame) {
@@ -360,6 +360,18 @@ public partial class Administrator : CustomStructure {
 			listProduceMissileTimerMax = listCurrentSlot[0].listProduceMissileTimerMax;
 			listProduceMissileMaintenanceExpenses = listCurrentSlot[0].listProduceMissileMaintenanceExpenses;
 			listProduceMissileMaintenanceExpensesAll = listCurrentSlot[0].listProduceMissileMaintenanceExpensesAll;
+
+			listSellingMissileName = listCurrentSlot[0].listSellingMissileName;
+			listSellingMissileSeries = listCurrentSlot[0].listSellingMissileSeries;
+			listSellingMissileEDam1 = listCurrentSlot[0].listSellingMissileEDam1;
+			listSellingMissileEDamAll = listCurrentSlot[0].listSellingMissileEDamAll;
+			listSellingMissileKP1 = listCurrentSlot[0].listSellingMissileKP1;
+			listSellingMissileKPA = listCurrentSlot[0].listSellingMissileKPA;
+			listSellingMissileCount = listCurrentSlot[0].listSellingMissileCount;
+			listSellingMissilePrice = listCurrentSlot[0].listSellingMissilePrice;
+			listSellingMissilePeriod = listCurrentSlot[0].listSellingMissilePeriod;
+			LoadSellingMissile();
+			UpdateSellingSlotLabel();
 		}
 	}
 		

@@ -227,6 +227,7 @@ public class CustomStructure : MonoBehaviour
         public List<double> listSellingMissileKPA = new List<double>();
         public List<int> listSellingMissileCount = new List<int>();
         public List<double> listSellingMissilePrice = new List<double>();
+        public List<int> listSellingMissilePeriod = new List<int>();
 
         public int[] spyStatus = new int[195];
         public int[,] arFriendship = new int[195, 195];

@@ -139,6 +139,7 @@ public class Saver : CustomStructure
         CR.listSellingMissileKPA = Admin.listSellingMissileKPA;
         CR.listSellingMissileCount = Admin.listSellingMissileCount;
         CR.listSellingMissilePrice = Admin.listSellingMissilePrice;
+        CR.listSellingMissilePeriod = Admin.listSellingMissilePeriod;
 
         CR.spyStatus = Admin.spyStatus;
 
@@ -340,6 +341,7 @@ public class Saver : CustomStructure
         CR.listSellingMissileKPA = Admin.listSellingMissileKPA;
         CR.listSellingMissileCount = Admin.listSellingMissileCount;
         CR.listSellingMissilePrice = Admin.listSellingMissilePrice;
+        CR.listSellingMissilePeriod = Admin.listSellingMissilePeriod;
 
         CR.spyStatus = Admin.spyStatus;
 
@@ -524,6 +526,7 @@ public class Saver : CustomStructure
         CR.listSellingMissileKPA = Admin.listSellingMissileKPA;
         CR.listSellingMissileCount = Admin.listSellingMissileCount;
         CR.listSellingMissilePrice = Admin.listSellingMissilePrice;
+        CR.listSellingMissilePeriod = Admin.listSellingMissilePeriod;
 
         CR.spyStatus = Admin.spyStatus;
 

@@ -80,6 +80,30 @@ public class SaveLoadTests
 	}
 
 	[Fact]
+	public void MissilesForSaleStayListedOverASaveAndArePaidAfterTheLoad ()
+	{
+		GameRun run = GameRun.NewGame ().Do ("wait 8", "click LButton3", "click MilitaryProduceTabButton", "type MNameInput Hawk", "type MCountNum 50",
+			"type MScienceNum 1", "click ProduceButton", "wait 4", "click MilitaryManageTabButton");
+		run.Under (run.Admin.listMissileLabelOrder.Last ().name + "/SellBack/ProductSellButton", typeof (ProductSellButton));
+		run.Do ("click ProductSellButton", "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton", "key E", "call Administrator.SaveToSlot0");
+		Assert.Equal ("Hawk", run.Admin.listSellingMissileName.Single ());
+
+		run = LoadSlot (run, 0);
+		Administrator a = run.Admin;
+		Assert.Equal ("Hawk", run.Text ("MSellNameL0"));
+		Assert.Equal ("20 M$", run.Text ("MSellPriceL0"));
+		Assert.Equal ("Selling Slots : 1 / 10", run.Text ("MSellTotalNum"));
+		double before = 0;
+		for (int i = 0; i < 300 && a.listSellingMissileName.Count > 0; i++) {
+			before = a.GetMilitaryBudget (30);
+			run.Do ("wait 0.1");
+		}
+		Assert.Empty (a.listSellingMissileName);
+		Assert.Equal (20000000, a.GetMilitaryBudget (30) - before, 0);
+		run.NoExceptions ();
+	}
+
+	[Fact]
 	public void LoadingAnEmptySlotDoesNothing ()
 	{
 		GameRun run = new GameRun ().Do ("call MainManager.MainLoadButtonClicked", "wait 1.5");
