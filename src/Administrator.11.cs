@@ -264,6 +264,7 @@ public partial class Administrator : CustomStructure {
             arMissileCount[myCountryCode, n] -= sellingCount;
             arMissileEDamageAll[myCountryCode, n] = (double)arMissileCount[myCountryCode, n] * arMissileEDamage1[myCountryCode, n];
             arMissileKillingPowerAll[myCountryCode, n] = (double)arMissileCount[myCountryCode, n] * arMissileKillingPower1[myCountryCode, n];
+            arMissileMaintAll[myCountryCode, n] = arMissileCount[myCountryCode, n] * arMissileMaint[myCountryCode, n];
 
             tempPM.L_ProdCount.text = arMissileCount[myCountryCode, n].ToString("##,#");
             tempPM.L_EDA.text = ((int)(arMissileEDamageAll[myCountryCode, n] / 1000.0)).ToString("##,#") + "K";

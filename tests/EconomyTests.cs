@@ -242,6 +242,24 @@ public class EconomyTests
 	}
 
 	[Fact]
+	public void APartialSaleLowersTheStocksUpkeep ()
+	{
+		GameRun run = GameRun.Trial ();
+		Administrator a = run.Admin;
+		int my = a.myCountryCode;
+		Produce (run, "Hawk", 50);
+		run.Do ("wait 4", "click MilitaryManageTabButton");
+		Under (Under (a.listMissileLabelOrder.Last (), "SellBack", typeof (UISprite)), "ProductSellButton", typeof (ProductSellButton));
+		int k = StockRow (a, "Hawk");
+		double upkeep = a.arMissileMaintAll [my, k];
+		string shown = run.Text ("MMMaintNumLabel");
+		run.Do ("click ProductSellButton", "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton");
+		Assert.Equal (upkeep * 40 / 50, a.arMissileMaintAll [my, k], 0);
+		Assert.NotEqual (shown, run.Text ("MMMaintNumLabel"));
+		run.NoExceptions ();
+	}
+
+	[Fact]
 	public void NoMoreSalesStandThanTheSellListHasRows ()
 	{
 		GameRun run = GameRun.Trial ();
