@@ -514,16 +514,17 @@ public partial class Administrator : CustomStructure {
 		explosionSound.volume = 0.7f;
 		original_val_explosionSound = explosionSound.volume;
 
-		// Win and lose sounds set a volume but store no original_val_ value.
 		winSound = gameObject.AddComponent<AudioSource>();
 		AudioClip clip7 = (AudioClip)Resources.Load("SFX/WinSound");
 		winSound.clip = clip7;
 		winSound.volume = 0.3f;
+		original_val_winSound = winSound.volume;
 
 		loseSound = gameObject.AddComponent<AudioSource>();
 		AudioClip clip8 = (AudioClip)Resources.Load("SFX/LoseSound");
 		loseSound.clip = clip8;
 		loseSound.volume = 0.3f;
+		original_val_loseSound = loseSound.volume;
 
 		// The music loops and starts at a low volume. Its configured level is recorded like the
 		// effects.

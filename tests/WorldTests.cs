@@ -227,6 +227,18 @@ public class WorldTests
 	}
 
 	[Fact]
+	public void TheWinAndLoseSoundsComeBackAtTheirVolumeAfterTheEffectsAreSwitchedOffAndOn ()
+	{
+		GameRun run = GameRun.Trial ().Do ("call OptionWindow.SetActive true", "call Administrator.SoundEffectOff false");
+		Administrator a = run.Admin;
+		Assert.Equal (0f, a.winSound.volume + a.loseSound.volume);
+		run.Do ("call Administrator.SoundEffectOff true");
+		Assert.Equal (0.3f, a.winSound.volume);
+		Assert.Equal (0.3f, a.loseSound.volume);
+		run.NoExceptions ();
+	}
+
+	[Fact]
 	public void AFallenStabilityLosesTheGame ()
 	{
 		GameRun run = GameRun.Trial ();
