@@ -341,9 +341,9 @@ public partial class Administrator : CustomStructure {
 	}
 
 	/// <summary>
-	/// Restores the production queue from the loaded slot, and only for a loaded game. Each field
-	/// is set from the slot's matching list, so entries at the same index describe the same queued
-	/// production.
+	/// Restores the production queue and the missiles put up for sale from the loaded slot, and only
+	/// for a loaded game. Each field is set from the slot's matching list, so entries at the same
+	/// index describe the same queued production or sale; the sales' rows are shown again.
 	/// </summary>
 	private void InitLoadSavedProduceMissile() {
 		if(PlayerInformation.isLoadedGame) {
@@ -360,6 +360,18 @@ public partial class Administrator : CustomStructure {
 			listProduceMissileTimerMax = listCurrentSlot[0].listProduceMissileTimerMax;
 			listProduceMissileMaintenanceExpenses = listCurrentSlot[0].listProduceMissileMaintenanceExpenses;
 			listProduceMissileMaintenanceExpensesAll = listCurrentSlot[0].listProduceMissileMaintenanceExpensesAll;
+
+			listSellingMissileName = listCurrentSlot[0].listSellingMissileName;
+			listSellingMissileSeries = listCurrentSlot[0].listSellingMissileSeries;
+			listSellingMissileEDam1 = listCurrentSlot[0].listSellingMissileEDam1;
+			listSellingMissileEDamAll = listCurrentSlot[0].listSellingMissileEDamAll;
+			listSellingMissileKP1 = listCurrentSlot[0].listSellingMissileKP1;
+			listSellingMissileKPA = listCurrentSlot[0].listSellingMissileKPA;
+			listSellingMissileCount = listCurrentSlot[0].listSellingMissileCount;
+			listSellingMissilePrice = listCurrentSlot[0].listSellingMissilePrice;
+			listSellingMissilePeriod = listCurrentSlot[0].listSellingMissilePeriod;
+			LoadSellingMissile();
+			UpdateSellingSlotLabel();
 		}
 	}
 		
@@ -502,16 +514,17 @@ public partial class Administrator : CustomStructure {
 		explosionSound.volume = 0.7f;
 		original_val_explosionSound = explosionSound.volume;
 
-		// Win and lose sounds set a volume but store no original_val_ value.
 		winSound = gameObject.AddComponent<AudioSource>();
 		AudioClip clip7 = (AudioClip)Resources.Load("SFX/WinSound");
 		winSound.clip = clip7;
 		winSound.volume = 0.3f;
+		original_val_winSound = winSound.volume;
 
 		loseSound = gameObject.AddComponent<AudioSource>();
 		AudioClip clip8 = (AudioClip)Resources.Load("SFX/LoseSound");
 		loseSound.clip = clip8;
 		loseSound.volume = 0.3f;
+		original_val_loseSound = loseSound.volume;
 
 		// The music loops and starts at a low volume. Its configured level is recorded like the
 		// effects.
