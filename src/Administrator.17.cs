@@ -361,17 +361,21 @@ public partial class Administrator : CustomStructure {
 			listProduceMissileMaintenanceExpenses = listCurrentSlot[0].listProduceMissileMaintenanceExpenses;
 			listProduceMissileMaintenanceExpensesAll = listCurrentSlot[0].listProduceMissileMaintenanceExpensesAll;
 
-			listSellingMissileName = listCurrentSlot[0].listSellingMissileName;
-			listSellingMissileSeries = listCurrentSlot[0].listSellingMissileSeries;
-			listSellingMissileEDam1 = listCurrentSlot[0].listSellingMissileEDam1;
-			listSellingMissileEDamAll = listCurrentSlot[0].listSellingMissileEDamAll;
-			listSellingMissileKP1 = listCurrentSlot[0].listSellingMissileKP1;
-			listSellingMissileKPA = listCurrentSlot[0].listSellingMissileKPA;
-			listSellingMissileCount = listCurrentSlot[0].listSellingMissileCount;
-			listSellingMissilePrice = listCurrentSlot[0].listSellingMissilePrice;
-			listSellingMissilePeriod = listCurrentSlot[0].listSellingMissilePeriod;
-			LoadSellingMissile();
-			UpdateSellingSlotLabel();
+			// A save written before the sales' periods were kept holds no period list: its sales
+			// can't be paid, and none is restored.
+			if(listCurrentSlot[0].listSellingMissilePeriod != null) {
+				listSellingMissileName = listCurrentSlot[0].listSellingMissileName;
+				listSellingMissileSeries = listCurrentSlot[0].listSellingMissileSeries;
+				listSellingMissileEDam1 = listCurrentSlot[0].listSellingMissileEDam1;
+				listSellingMissileEDamAll = listCurrentSlot[0].listSellingMissileEDamAll;
+				listSellingMissileKP1 = listCurrentSlot[0].listSellingMissileKP1;
+				listSellingMissileKPA = listCurrentSlot[0].listSellingMissileKPA;
+				listSellingMissileCount = listCurrentSlot[0].listSellingMissileCount;
+				listSellingMissilePrice = listCurrentSlot[0].listSellingMissilePrice;
+				listSellingMissilePeriod = listCurrentSlot[0].listSellingMissilePeriod;
+				LoadSellingMissile();
+				UpdateSellingSlotLabel();
+			}
 		}
 	}
 		

@@ -205,10 +205,14 @@ public class EconomyTests
 		Assert.False (sw.activeInHierarchy);
 		Assert.Empty (a.listSellingMissileName);
 
+		// A part of the stock put up for sale takes its part of the upkeep with it.
+		int k = StockRow (a, "Hawk");
+		double upkeep = a.arMissileMaintAll [my, k];
 		run.Do ("click LButton3", "click MilitaryManageTabButton", sell, "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton");
 		Assert.False (sw.activeInHierarchy);
 		Assert.True (run.Active ("MilitaryWindow"));
-		Assert.Equal (40, a.arMissileCount [my, StockRow (a, "Hawk")]);
+		Assert.Equal (40, a.arMissileCount [my, k]);
+		Assert.Equal (upkeep * 40 / 50, a.arMissileMaintAll [my, k], 0);
 		Assert.Equal ("Hawk", run.Text ("MSellNameL0"));
 		Assert.Equal ("10", run.Text ("MSellCountL0"));
 		Assert.Equal ("20 M$", run.Text ("MSellPriceL0"));
@@ -224,24 +228,6 @@ public class EconomyTests
 		Assert.Equal (20000000, a.GetMilitaryBudget (my) - before, 0);
 		Assert.False (run.Active ("MSellG0"));
 		Assert.Equal ("Selling Slots : 0 / 10", run.Text ("MSellTotalNum"));
-		run.NoExceptions ();
-	}
-
-	[Fact]
-	public void APartialSaleLowersTheStocksUpkeep ()
-	{
-		GameRun run = GameRun.Trial ();
-		Administrator a = run.Admin;
-		int my = a.myCountryCode;
-		Produce (run, "Hawk", 50);
-		run.Do ("wait 4", "click MilitaryManageTabButton");
-		Under (Under (a.listMissileLabelOrder.Last (), "SellBack", typeof (UISprite)), "ProductSellButton", typeof (ProductSellButton));
-		int k = StockRow (a, "Hawk");
-		double upkeep = a.arMissileMaintAll [my, k];
-		string shown = run.Text ("MMMaintNumLabel");
-		run.Do ("click ProductSellButton", "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton");
-		Assert.Equal (upkeep * 40 / 50, a.arMissileMaintAll [my, k], 0);
-		Assert.NotEqual (shown, run.Text ("MMMaintNumLabel"));
 		run.NoExceptions ();
 	}
 

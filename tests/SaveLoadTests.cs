@@ -84,9 +84,8 @@ public class SaveLoadTests
 	public void MissilesForSaleStayListedOverASaveAndArePaidAfterTheLoad ()
 	{
 		GameRun run = GameRun.NewGame ().Do ("wait 8", "click LButton3", "click MilitaryProduceTabButton", "type MNameInput Hawk", "type MCountNum 50",
-			"type MScienceNum 1", "click ProduceButton", "wait 4", "click MilitaryManageTabButton");
-		run.Under (run.Admin.listMissileLabelOrder.Last ().name + "/SellBack/ProductSellButton", typeof (ProductSellButton));
-		run.Do ("click ProductSellButton", "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton", "key E", "call Administrator.SaveToSlot0");
+			"click ProduceButton", "wait 4", "click MilitaryManageTabButton");
+		run.Do ("click " + run.Admin.listMissileLabelOrder.Last ().name + "/ProductSellButton", "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton", "key E", "call Administrator.SaveToSlot0");
 		Assert.Equal ("Hawk", run.Admin.listSellingMissileName.Single ());
 
 		run = LoadSlot (run, 0);

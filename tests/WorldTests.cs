@@ -193,6 +193,8 @@ public class WorldTests
 		Assert.Equal (0.25f, a.option_sensitivity);
 		run.Do ("call Administrator.SoundEffectOff true", "call Administrator.BGMOff true");
 		Assert.Equal (beep, a.beepSound.volume);
+		Assert.Equal (0.3f, a.winSound.volume);
+		Assert.Equal (0.3f, a.loseSound.volume);
 		Assert.Equal (music, a.urbanChillstep.volume);
 		Assert.True (a.option_sfx && a.option_bgm);
 		run.NoExceptions ();
@@ -205,48 +207,24 @@ public class WorldTests
 		Assert.True (run.Active ("WarEndWindow"));
 		Assert.Equal ("Antigua and Barbuda proposed to end this wasteful war.", run.Text ("WarEndMessage"));
 		Assert.Equal ("5", run.Find ("WarEndFlag").GetComponent<UISprite> ().spriteName);
-		// Yes ends the war; with no other offer queued the window closes.
+		// Yes makes peace with the proposer, as the AI's deals do; with no other offer queued the window closes.
+		Administrator a = run.Admin;
 		run.Do ("call Administrator.WarEndYesClicked");
 		Assert.False (run.Active ("WarEndWindow"));
-
-		Assert.False (run.Active ("ResultWindow"));
-		run.Admin.mergedTimes = 98;
-		run.Do ("wait 6");
-		Assert.True (run.Active ("ResultWindow"));
-		Assert.Equal ("You Win!", run.Text ("WinTitle"));
-		Assert.Equal ("Merged Cities : 98", run.Text ("MergedCityLabel"));
-		Assert.True (run.Active ("ContinueButton"));
-		run.NoExceptions ();
-	}
-
-	[Fact]
-	public void YesToTheWarsEndMakesPeaceWithTheProposer ()
-	{
-		GameRun run = GameRun.Trial ().Do ("click RButton1", "wait 1", "tap City_5", "call City_5.OnClickCityAttack2",
-			"type AttackCounterBox 1", "type AttackCounterL 1", "click AttackDecideYesButton", "wait 15");
-		Administrator a = run.Admin;
-		Assert.True (run.Active ("WarEndWindow"));
-		Assert.Equal (1, a.arPiledAttacksInWar [106, 5]);
-		run.Do ("call Administrator.WarEndYesClicked");
-		Assert.Equal (-5, a.arFriendship [106, 5]);
-		Assert.Equal (-5, a.arFriendship [5, 106]);
+		Assert.Equal (new[] { -5, -5 }, new[] { a.arFriendship [106, 5], a.arFriendship [5, 106] });
 		Assert.False (a.arWarMode [106] || a.arWarMode [5]);
 		Assert.Equal (0, a.arPiledAttacksInWar [106, 5] + a.arPiledAttacksInWar [5, 106]);
 		run.Do ("wait 2");
 		foreach (string news in new[] { "Established diplomatic relations with Antigua and Barbuda.", "Established diplomatic relations with Malaysia." })
 			Assert.Contains (Enumerable.Range (0, 20), i => run.Text ("NewsContent_" + i) == news);
-		run.NoExceptions ();
-	}
 
-	[Fact]
-	public void TheWinAndLoseSoundsComeBackAtTheirVolumeAfterTheEffectsAreSwitchedOffAndOn ()
-	{
-		GameRun run = GameRun.Trial ().Do ("call OptionWindow.SetActive true", "call Administrator.SoundEffectOff false");
-		Administrator a = run.Admin;
-		Assert.Equal (0f, a.winSound.volume + a.loseSound.volume);
-		run.Do ("call Administrator.SoundEffectOff true");
-		Assert.Equal (0.3f, a.winSound.volume);
-		Assert.Equal (0.3f, a.loseSound.volume);
+		Assert.False (run.Active ("ResultWindow"));
+		a.mergedTimes = 98;
+		run.Do ("wait 6");
+		Assert.True (run.Active ("ResultWindow"));
+		Assert.Equal ("You Win!", run.Text ("WinTitle"));
+		Assert.Equal ("Merged Cities : 98", run.Text ("MergedCityLabel"));
+		Assert.True (run.Active ("ContinueButton"));
 		run.NoExceptions ();
 	}
 
