@@ -465,7 +465,8 @@ public static class Program
 	public static string Show (string name)
 	{
 		GameObject go = Engine.SceneObjects ().FirstOrDefault (o => o.name == name && o.activeInHierarchy)
-			?? Engine.SceneObjects ().FirstOrDefault (o => o.name == name) ?? GameObject.Find (name);
+			?? Engine.SceneObjects ().FirstOrDefault (o => o.name == name);
+		if (go == null) return name + ": not in the scene";
 		string s = name + ": " + (go.activeInHierarchy ? "active" : "inactive");
 		UILabel label = go.GetComponents<UILabel> ().FirstOrDefault ();
 		if (label != null) s += ", text \"" + label.text + "\"";

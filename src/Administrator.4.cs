@@ -410,23 +410,7 @@ public partial class Administrator : CustomStructure {
 					// to -5 and clears both countries' war mode and both attack counters.
 					if (GetCountryStatus (targetCode) == 0) {
 						
-						arFriendship[attackerCode,targetCode] = -5;
-						arFriendship[targetCode,attackerCode] = -5;
-						
-						if (Application.systemLanguage == SystemLanguage.Korean) {
-							MakeNews(attackerCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (targetCode)+".");
-							MakeNews(targetCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (attackerCode)+".");
-						} else {
-							MakeNews(attackerCode,"Established diplomatic relations with "+GetCountryName (targetCode)+".");
-							MakeNews(targetCode,"Established diplomatic relations with "+GetCountryName (attackerCode)+".");
-						}
-						
-						arWarMode[attackerCode] = false;
-						arWarMode[targetCode] = false;
-						
-						arPiledAttacksInWar[attackerCode,targetCode] = 0;
-						arPiledAttacksInWar[targetCode,attackerCode] = 0;
-						
+						EndWar (attackerCode, targetCode);
 					}
 				}
 				
@@ -437,23 +421,7 @@ public partial class Administrator : CustomStructure {
 				if (chance == 0) {
 					if (GetCountryStatus (targetCode) == 0) {
 						
-						arFriendship[attackerCode,targetCode] = -5;
-						arFriendship[targetCode,attackerCode] = -5;
-						
-						if (Application.systemLanguage == SystemLanguage.Korean) {
-							MakeNews(attackerCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (targetCode)+".");
-							MakeNews(targetCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (attackerCode)+".");
-						} else {
-							MakeNews(attackerCode,"Established diplomatic relations with "+GetCountryName (targetCode)+".");
-							MakeNews(targetCode,"Established diplomatic relations with "+GetCountryName (attackerCode)+".");
-						}
-						
-						arWarMode[attackerCode] = false;
-						arWarMode[targetCode] = false;
-						
-						arPiledAttacksInWar[attackerCode,targetCode] = 0;
-						arPiledAttacksInWar[targetCode,attackerCode] = 0;
-						
+						EndWar (attackerCode, targetCode);
 					}
 				}
 				
@@ -516,26 +484,33 @@ public partial class Administrator : CustomStructure {
 		
 	}
 	
+	// The deal that ends a war: both friendships to -5, the news for each, both war modes off and
+	// both attack counters to 0.
+	void EndWar (int attackerCode, int targetCode) {
+		
+		arFriendship[attackerCode,targetCode] = -5;
+		arFriendship[targetCode,attackerCode] = -5;
+		
+		if (Application.systemLanguage == SystemLanguage.Korean) {
+			MakeNews(attackerCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (targetCode)+".");
+			MakeNews(targetCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (attackerCode)+".");
+		} else {
+			MakeNews(attackerCode,"Established diplomatic relations with "+GetCountryName (targetCode)+".");
+			MakeNews(targetCode,"Established diplomatic relations with "+GetCountryName (attackerCode)+".");
+		}
+		
+		arWarMode[attackerCode] = false;
+		arWarMode[targetCode] = false;
+		
+		arPiledAttacksInWar[attackerCode,targetCode] = 0;
+		arPiledAttacksInWar[targetCode,attackerCode] = 0;
+	}
+	
 	public void WarEndYesClicked () {
 		
 		// Accepting ends the war with the shown proposer as the AI's deals do, then shows the next
 		// queued offer if there is one; otherwise the window closes.
-		arFriendship[myCountryCode,warEndProposerCode] = -5;
-		arFriendship[warEndProposerCode,myCountryCode] = -5;
-		
-		if (Application.systemLanguage == SystemLanguage.Korean) {
-			MakeNews(myCountryCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (warEndProposerCode)+".");
-			MakeNews(warEndProposerCode,"다음 국가와 종전협정을 체결하였습니다 : "+GetCountryName (myCountryCode)+".");
-		} else {
-			MakeNews(myCountryCode,"Established diplomatic relations with "+GetCountryName (warEndProposerCode)+".");
-			MakeNews(warEndProposerCode,"Established diplomatic relations with "+GetCountryName (myCountryCode)+".");
-		}
-		
-		arWarMode[myCountryCode] = false;
-		arWarMode[warEndProposerCode] = false;
-		
-		arPiledAttacksInWar[myCountryCode,warEndProposerCode] = 0;
-		arPiledAttacksInWar[warEndProposerCode,myCountryCode] = 0;
+		EndWar (myCountryCode, warEndProposerCode);
 		
 		OBJwarEndWindow.SetActive(false);
 		OpenWarEndWindow ();
