@@ -334,8 +334,10 @@ public static class Program
 		GameObject go = shown.FirstOrDefault ();
 		if (go != null && pairs.Length > 0) {
 			if (FixedValues.Contains (go.name))
-				go = shown.FirstOrDefault (o => pairs.All (kv => ButtonField (o, kv [0]) != null
-					&& ButtonField (o, kv [0]).Value.f.GetValue (ButtonField (o, kv [0]).Value.c).ToString () == kv [1]));
+				go = shown.FirstOrDefault (o => pairs.All (kv => {
+					var field = ButtonField (o, kv [0]);
+					return field != null && field.Value.f.GetValue (field.Value.c).ToString () == kv [1];
+				}));
 			else if (pairs.Any (kv => ButtonField (go, kv [0]) == null)) {
 				Refuse ("no button " + name + " with " + string.Join (" ", fields));
 				return;
