@@ -455,7 +455,7 @@ public static class Program
 	// its onChange.
 	static void Type (string name, string text)
 	{
-		GameObject go = Shown (name).FirstOrDefault (o => o.GetComponent<UIInput> () != null);
+		GameObject go = Shown (name).FirstOrDefault (o => o.GetComponents<UIInput> ().Length > 0);
 		if (go == null) {
 			Refuse ("no input " + name + " on the screen");
 			return;
