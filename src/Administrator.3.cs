@@ -748,8 +748,8 @@ public partial class Administrator : CustomStructure {
 		// Heights are dropped, so the angles are measured in the XZ plane only.
 		Vector3 vOri = new Vector3(OBJori.transform.position.x, 0f, OBJori.transform.position.z);
 		Vector3 vDest = new Vector3(OBJdest.transform.position.x, 0f, OBJdest.transform.position.z);
-		float angleOri360 = GetAngleX360(vOri);
-		float angleDest360 = GetAngleX360(vDest);
+		float angleOri360 = CamPivotScript.GetAngleX360(vOri);
+		float angleDest360 = CamPivotScript.GetAngleX360(vDest);
 		// Example: origin 350 and destination 10. The destination is smaller and the difference is
 		// 340, which is 180 or more, so it rotates plus-Y, crossing 0 instead of going the long
 		// way. A difference of exactly 180 also falls into the else branch.
@@ -837,19 +837,6 @@ public partial class Administrator : CustomStructure {
 			angle = -angle;
 		}
 		return angle;
-	}
-
-	/// <summary>
-	/// The angle of dest around Y, 0 to 360, counted from +X toward -Z (as CamPivotScript does).
-	/// </summary>
-	float GetAngleX360(Vector3 dest) {
-		float angle = Vector3.Angle(Vector3.right, dest);
-
-		if(Vector3.Angle(Vector3.forward, dest) > 90f) {
-			return angle;
-		}else{
-			return 360f-angle;
-		}
 	}
 
 	/// <summary>

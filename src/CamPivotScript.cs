@@ -271,7 +271,7 @@ public class CamPivotScript : MonoBehaviour {
     /// <summary>
     /// Returns 0..180 for z &lt; 0 and 180..360 otherwise, measured from +x in the xz plane.
     /// </summary>
-    float GetAngleX360(Vector3 dest) {
+    public static float GetAngleX360(Vector3 dest) {
         float angle = Vector3.Angle(Vector3.right, dest);
 
         if(Vector3.Angle(Vector3.forward, dest) > 90f) {
