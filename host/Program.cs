@@ -28,7 +28,9 @@ public static class Program
 	static readonly (string path, Type script)[] MainButtons = {
 		("SelectPanel/CountrySelectLeftArrow", typeof (CountrySelectLeftArrow)), ("SelectPanel/UpperBarRight_S", typeof (CountrySelectRightArrow)),
 		("SelectPanel/ContinentalPackBuyButton", typeof (ContinentalPackBuyButton)), ("SelectPanel/SubPackBuyButton", typeof (SubPackBuyButton)),
-		("SelectPanel/BuyAllPackButton", typeof (BuyAllPackButton)),
+		("SelectPanel/BuyAllPackButton", typeof (BuyAllPackButton)), ("SelectPanel/OuterEuropeTabButton", typeof (OuterEuropeTabButton)),
+		("SelectPanel/OuterAsiaTabButton", typeof (OuterAsiaTabButton)), ("SelectPanel/OuterAmericaTabButton", typeof (OuterAmericaTabButton)),
+		("SelectPanel/OuterAfricaTabButton", typeof (OuterAfricaTabButton)), ("SelectPanel/OuterOceaniaTabButton", typeof (OuterOceaniaTabButton)),
 		("SelectPanel/EuropeTabGroup/InnerTabButton", typeof (InnerTabButton)), ("SelectPanel/AsiaTabGroup/InnerTabButton", typeof (InnerTabButton)),
 		("SelectPanel/AmericaTabGroup/InnerTabButton", typeof (InnerTabButton)), ("SelectPanel/AfricaTabGroup/InnerTabButton", typeof (InnerTabButton)),
 		("SelectPanel/OceaniaTabGroup/InnerTabButton", typeof (InnerTabButton)),
@@ -50,6 +52,7 @@ public static class Program
 		("PoliticWindow/P_Content2/SocialCheck", typeof (SocialCheck)), ("PoliticWindow/P_Content3/ScienceCheck", typeof (ScienceCheck)),
 		("MilitaryWindow/MilitaryProduceTabButton", typeof (MilitaryProduceTabButton)), ("MilitaryWindow/MilitaryTechnologyTabButton", typeof (MilitaryTechnologyTabButton)),
 		("MilitaryWindow/MilitaryInvestmentTabButton", typeof (MilitaryInvestmentTabButton)), ("MilitaryWindow/MilitaryHelpButton", typeof (MilitaryHelpButton)),
+		("MilitaryWindow/MilitarySellTabButton", typeof (MilitarySellTabButton)),
 		("MilitaryWindow/MNameInput", typeof (UIInput)), ("MilitaryWindow/MCountNum", typeof (UIInput)),
 		("MilitaryWindow/ScienceLeftArrow", typeof (ScienceLeftArrow)), ("MilitaryWindow/ScienceRightArrow", typeof (ScienceRightArrow)),
 		("MilitaryWindow/KSeriesCheckButton", typeof (KSeriesCheckButton)), ("MilitaryWindow/ESeriesCheckButton", typeof (ESeriesCheckButton)),
@@ -79,6 +82,8 @@ public static class Program
 		("DiplomacyWindow/DiplomacyFriendshipSetCriterionButton", typeof (DiplomacyFriendshipSetCriterionButton)),
 		("DiplomacyWindow/DiplomacyHelpButton", typeof (DiplomacyHelpButton)), ("DiplomacyWindow/DiplomacySpyTabButton", typeof (DiplomacySpyTabButton)),
 		("DiplomacyWindow/DSpyFinder", typeof (UIInput)), ("DiplomacyWindow/DiplomacySpyFinderButton", typeof (DiplomacySpyFinderButton)),
+		("DiplomacyWindow/DiplomacyFriendshipTabButton", typeof (DiplomacyFriendshipTabButton)),
+		("DiplomacyWindow/DiplomacySpyFindAllButton", typeof (DiplomacySpyFindAllButton)),
 		("DSpyHelpPanel/DiplomacyHelpNextButton", typeof (DiplomacyHelpNextButton)), ("DSpyHelpPanel/DiplomacyHelpPrevButton", typeof (DiplomacyHelpPrevButton)),
 		("DSpyHelpPanel/DiplomacyHelpCloseButton", typeof (DiplomacyHelpCloseButton)),
 		("AssistanceWindow/ASSWAABox", typeof (UIInput)), ("AssistanceWindow/AssistanceHelpButton", typeof (AssistanceHelpButton)),
@@ -94,21 +99,19 @@ public static class Program
 		("FindWindow/RemoveFavButton", typeof (RemoveFavButton)), ("FindWindow/MoveToCountryButton", typeof (MoveToCountryButton)),
 		("NoticeWindow/NoticeDeleteButton", typeof (NoticeDeleteButton)), ("NoticeWindow/NoticeCheckButton", typeof (NoticeCheckButton)),
 		("MergeWindow/MergeButton", typeof (MergeButton)), ("MergeWindow/ColonizeButton", typeof (ColonizeButton)), ("MergeWindow/AbandonButton", typeof (AbandonButton)),
-		("ShowCityWindow/ShowCitySV", null),
+		("ShowCityWindow/ShowCitySV", null), ("ResultWindow/ContinueButton", null),
 		("IntroPanel/IntroNextButton", typeof (IntroNextButton)), ("IntroPanel/IntroPrevButton", typeof (IntroPrevButton)),
 		("IntroPanel/IntroStartButton", typeof (IntroStartButton)),
 	};
 
 	// The handlers that the scene's buttons wire, each with the panel where its button sits (null: an
-	// always-shown bar). SetActive is one only for the windows that no code opens.
+	// always-shown bar). SetActive is one only for the windows that no code opens, or closes.
 	static readonly Dictionary<string, string> Handlers = new Dictionary<string, string> {
 		{ "MainManager.GameStartButtonClicked", "StartPanel" }, { "MainManager.TrialStartButtonClicked", "StartPanel" },
 		{ "MainManager.MainLoadButtonClicked", "StartPanel" }, { "MainManager.MusicOff", "StartPanel" }, { "MainManager.MusicOn", "StartPanel" },
 		{ "AchievementPanel.SetActive true", "StartPanel" }, { "RestoreWindow.SetActive true", "StartPanel" },
 		{ "RestoreWindow.SetActive false", "RestoreWindow" }, { "MainManager.RestoreYesButtonClicked", "RestoreWindow" },
-		{ "MainManager.EuropeTabClicked", "SelectPanel" }, { "MainManager.AsiaTabClicked", "SelectPanel" },
-		{ "MainManager.AmericaTabClicked", "SelectPanel" }, { "MainManager.AfricaTabClicked", "SelectPanel" },
-		{ "MainManager.OceaniaTabClicked", "SelectPanel" }, { "MainManager.CountrySelectLeftArrowClicked", "SelectPanel" },
+		{ "RestoreResultWindow.SetActive false", "RestoreResultWindow" }, { "MainManager.CountrySelectLeftArrowClicked", "SelectPanel" },
 		{ "MainManager.CountrySelectRightArrowClicked", "SelectPanel" },
 		{ "MainManager.WestAsiaClicked", "AsiaTabGroup" }, { "MainManager.SouthAsiaClicked", "AsiaTabGroup" },
 		{ "MainManager.CentralAsiaClicked", "AsiaTabGroup" }, { "MainManager.EastAsiaClicked", "AsiaTabGroup" },
@@ -124,6 +127,7 @@ public static class Program
 		{ "MainManager.TrialWindowLeftArrowClicked", "TrialPanel" }, { "MainManager.TrialConfirmClicked", "TrialPanel" },
 		{ "MainManager.LoadPanelLeftArrowClicked", "LoadPanel" },
 		{ "Administrator.SaveToSlot0", "SaveWindow" }, { "Administrator.SaveToSlot1", "SaveWindow" }, { "Administrator.SaveToSlot2", "SaveWindow" },
+		{ "SaveWindow.SetActive false", "SaveWindow" }, { "ResultWindow.SetActive false", "ContinueButton" },
 		{ "OptionWindow.SetActive true", null }, { "OptionWindow.SetActive false", "OptionWindow" },
 		{ "Administrator.SoundEffectOff", "OptionWindow" }, { "Administrator.BGMOff", "OptionWindow" }, { "Administrator.Sensitivity", "OptionWindow" },
 		{ "Administrator.NoticeLeftArrowClicked", "NoticeWindow" }, { "Administrator.NoticeRightArrowClicked", "NoticeWindow" },

@@ -213,12 +213,15 @@ public class EconomyTests
 		Assert.True (run.Active ("MilitaryWindow"));
 		Assert.Equal (40, a.arMissileCount [my, k]);
 		Assert.Equal (upkeep * 40 / 50, a.arMissileMaintAll [my, k], 0);
+		// At 2 M$ a missile the buyer pays after 9 ticks of 2 s, the whole price into the budget.
+		Assert.Equal (9, a.listSellingMissilePeriod [0]);
+		run.Do ("click MilitarySellTabButton");
+		Assert.True (run.Active ("MilitaryBack4"));
+		Assert.False (run.Active ("MilitaryBack"));
 		Assert.Equal ("Hawk", run.Text ("MSellNameL0"));
 		Assert.Equal ("10", run.Text ("MSellCountL0"));
 		Assert.Equal ("20 M$", run.Text ("MSellPriceL0"));
 		Assert.Equal ("Selling Slots : 1 / 10", run.Text ("MSellTotalNum"));
-		// At 2 M$ a missile the buyer pays after 9 ticks of 2 s, the whole price into the budget.
-		Assert.Equal (9, a.listSellingMissilePeriod [0]);
 		double before = 0;
 		for (int i = 0; i < 300 && a.listSellingMissileName.Count > 0; i++) {
 			before = a.GetMilitaryBudget (my);

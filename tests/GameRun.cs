@@ -44,11 +44,11 @@ public sealed class GameRun
 
 	/// <summary>A full game, started from the main menu after the test's own paid purchase of the
 	/// pack that opens the country's region (by default Cameroon, 30, in Central Africa).</summary>
-	public static GameRun NewGame (string pack = "subpack_11", string tab = "AfricaTabClicked", int region = 11, int country = 30, int mode = 0)
+	public static GameRun NewGame (string pack = "subpack_11", string tab = "OuterAfricaTabButton", int region = 11, int country = 30, int mode = 0)
 	{
 		GameRun run = new GameRun ();
 		SIS.IAPManager.RaisePurchaseSucceeded (pack);
-		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager." + tab, "click InnerTabButton groupCode=" + region,
+		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click " + tab, "click InnerTabButton groupCode=" + region,
 			"click CountrySelectGroup myCountryCode=" + country, "wait 1.5", "call MainManager.CountrySelectRightArrowClicked", "wait 1.5",
 			"call MainManager.EditWindowRightArrowClicked", "wait 1.5", "call MainManager.ModeButtonClicked " + mode, "wait 3");
 	}

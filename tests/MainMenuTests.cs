@@ -12,7 +12,7 @@ public class MainMenuTests
 	{
 		GameRun run = new GameRun ();
 		SIS.IAPManager.RaisePurchaseSucceeded ("pack_200");
-		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.AsiaTabClicked",
+		return run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click OuterAsiaTabButton",
 			"click InnerTabButton groupCode=3", "click CountrySelectGroup myCountryCode=85", "wait 1",
 			"click CountrySelectRightArrow", "wait 1.5", "type E_CountryNameL " + name,
 			"call MainManager.EditWindowRightArrowClicked", "wait 1.5", "call MainManager.ModeButtonClicked " + mode, "wait 3");
@@ -50,7 +50,7 @@ public class MainMenuTests
 		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5");
 		Assert.True (run.Active ("SelectPanel"));
 		Assert.False (run.Active ("StartPanel"));
-		run.Do ("call MainManager.AsiaTabClicked");
+		run.Do ("click OuterAsiaTabButton");
 		Assert.True (run.Active ("WeAsiaSV") && run.Active ("AsiaTabGroup"));
 		Assert.False (run.Active ("NoEuropeSV") || run.Active ("EuropeTabGroup"));
 		run.Do ("click InnerTabButton groupCode=3");
@@ -71,7 +71,7 @@ public class MainMenuTests
 		run.Do ("click InnerTabButton groupCode=3");
 		Assert.False (run.Active ("SelectScrollCover") || run.Active ("EaAsiaLock"));
 		// The Asia pack opens no other continent.
-		run.Do ("call MainManager.EuropeTabClicked");
+		run.Do ("click OuterEuropeTabButton");
 		Assert.True (run.Active ("NoEuropeSV") && run.Active ("SelectScrollCover") && run.Active ("NoEuLock"));
 		run.NoExceptions ();
 	}
@@ -81,7 +81,7 @@ public class MainMenuTests
 	{
 		GameRun run = new GameRun ();
 		SIS.IAPManager.RaisePurchaseSucceeded ("pack_200");
-		run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.AsiaTabClicked", "click InnerTabButton groupCode=3",
+		run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click OuterAsiaTabButton", "click InnerTabButton groupCode=3",
 			"click CountrySelectRightArrow");
 		Assert.False (run.Active ("EditPanel"));
 		// Where the scene's globe would hold Japan and the camera.
@@ -207,7 +207,7 @@ public class MainMenuTests
 			Assert.Equal (8, output.ToString ().Split ('\n').Count (l => l.StartsWith ("refused: ")));
 			// A locked list's cover stays, and a paid list holds only its own region's countries.
 			SIS.IAPManager.RaisePurchaseSucceeded ("subpack_4");
-			run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.AsiaTabClicked", "click InnerTabButton groupCode=3",
+			run.Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click OuterAsiaTabButton", "click InnerTabButton groupCode=3",
 				"call SelectScrollCover.SetActive false", "click CountrySelectGroup myCountryCode=91", "click InnerTabButton groupCode=4",
 				"click CountrySelectGroup myCountryCode=85");
 			Assert.Equal (0, run.MM.clickedCount);
@@ -247,6 +247,9 @@ public class MainMenuTests
 		Assert.True (run.Active ("RestoreResultWindow"));
 		Assert.StartsWith ("Failed restoring.", run.Text ("RestoreResultText"));
 		Assert.False (PlayerPrefs.HasKey ("pack_1000"));
+		run.Do ("call RestoreResultWindow.SetActive false");
+		Assert.False (run.Active ("RestoreResultWindow"));
+		Assert.True (run.Active ("StartPanel"));
 		run.NoExceptions ();
 	}
 
@@ -254,7 +257,7 @@ public class MainMenuTests
 	public void BuyingAPackAtTheStoreUnlocksNothing ()
 	{
 		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click ContinentalPackBuyButton groupCode=200",
-			"click SubPackBuyButton groupCode=3", "click BuyAllPackButton groupCode=1000", "wait 1", "call MainManager.AsiaTabClicked", "click InnerTabButton groupCode=3");
+			"click SubPackBuyButton groupCode=3", "click BuyAllPackButton groupCode=1000", "wait 1", "click OuterAsiaTabButton", "click InnerTabButton groupCode=3");
 		Assert.False (PlayerPrefs.HasKey ("pack_200") || PlayerPrefs.HasKey ("subpack_3") || PlayerPrefs.HasKey ("pack_1000"));
 		Assert.False (run.Active ("SuccessPurchase"));
 		Assert.True (run.Active ("SelectScrollCover") && run.Active ("EaAsiaLock"));

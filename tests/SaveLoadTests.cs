@@ -33,6 +33,9 @@ public class SaveLoadTests
 		Assert.Equal ("Successfully Saved into Slot #0", run.Text ("SaveSucLabel"));
 		Assert.True (File.Exists (Path.Combine (run.DataPath, "SaveSlot_0.dat")));
 		Assert.True (PlayerPrefs.HasKey ("SaveSlotInfo_0"));
+		run.Do ("call SaveWindow.SetActive false", "wait 2");
+		Assert.False (run.Active ("SaveWindow"));
+		Assert.True (a.CalenderCount > day);
 		run.NoExceptions ();
 
 		run = run.Restart ().Do ("call MainManager.MainLoadButtonClicked", "wait 1.5");

@@ -181,6 +181,12 @@ public class WarTests
 		Assert.Equal ("Bolivia", run.Text ("DSpyCountryName_0"));
 		Assert.Equal ("Standby", run.Text ("DSpyStatus_0"));
 		Assert.False (run.Active ("DSpyLabelGroup_1"));
+		run.Do ("click DiplomacySpyFindAllButton", "wait 7");
+		Assert.True (run.Active ("DSpyLabelGroup_194"));
+		run.Do ("click DiplomacyFriendshipTabButton");
+		Assert.True (run.Active ("DFShipTab"));
+		Assert.False (run.Active ("DSpyTab"));
+		run.Do ("click DiplomacySpyTabButton", "type DSpyFinder Bolivia", "click DiplomacySpyFinderButton", "wait 0.5");
 		run.Do ("click DiplomacySpyLabelGroupButton", "wait 0.5");
 		Assert.True (run.Active ("IntelligenceWindow"));
 		Assert.Equal ("Bolivia", run.Text ("IntelCountryName"));

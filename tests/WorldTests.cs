@@ -225,6 +225,10 @@ public class WorldTests
 		Assert.Equal ("You Win!", run.Text ("WinTitle"));
 		Assert.Equal ("Merged Cities : 98", run.Text ("MergedCityLabel"));
 		Assert.True (run.Active ("ContinueButton"));
+		int day = a.CalenderCount;
+		run.Do ("call ResultWindow.SetActive false", "wait 2");
+		Assert.False (run.Active ("ResultWindow"));
+		Assert.True (a.CalenderCount > day);
 		run.NoExceptions ();
 	}
 
@@ -237,6 +241,9 @@ public class WorldTests
 		Assert.True (run.Active ("ResultWindow"));
 		Assert.Equal ("You Lose!", run.Text ("WinTitle"));
 		Assert.False (run.Active ("ContinueButton"));
+		// A loss leaves no way on: its window has no continue.
+		run.Do ("call ResultWindow.SetActive false");
+		Assert.True (run.Active ("ResultWindow"));
 		run.NoExceptions ();
 	}
 
@@ -244,7 +251,7 @@ public class WorldTests
 	public void InAsteroidModeTheAsteroidComesStrikesAndDamages ()
 	{
 		// The region stays locked until the store reports its purchase.
-		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "call MainManager.AsiaTabClicked", "call MainManager.SouthEastAsiaClicked");
+		GameRun run = new GameRun ().Do ("call MainManager.GameStartButtonClicked", "wait 1.5", "click OuterAsiaTabButton", "call MainManager.SouthEastAsiaClicked");
 		Assert.True (run.Active ("SelectScrollCover"));
 		SIS.IAPManager.RaisePurchaseSucceeded ("subpack_4");
 		run.Do ("call MainManager.SouthEastAsiaClicked", "click CountrySelectGroup myCountryCode=106", "wait 1",
