@@ -161,13 +161,13 @@ public class AchievementPanel : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Marks are refreshed first, then items 1 to 10 appear one every 0.02 s.
+	/// Marks are refreshed first, then items 1 to 11 appear one every 0.02 s.
 	/// </summary>
 	private IEnumerator AchieveAutoTrue()
 	{
 		CheckAchievement();
 		
-		for (int i = 1; i < 11; i++)
+		for (int i = 1; i < 12; i++)
 		{
 			yield return new WaitForSeconds(0.02f);
 			OBJachieve[i].SetActive(true);
