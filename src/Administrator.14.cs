@@ -355,6 +355,7 @@ public partial class Administrator : CustomStructure
         dicLawName.Add("english_" + (int)public_status.Camping, "Camping");
         dicLawName.Add("english_" + (int)public_status.Fastfood, "FastFood");
         dicLawName.Add("english_" + (int)public_status.Luxuries, "Luxuries");
+        dicLawName.Add("english_" + (int)public_status.Conscription, "Conscription");
         dicLawName.Add("english_" + (int)public_status.Slavery, "Human Traffic");
         dicLawName.Add("english_" + (int)public_status.H_Organs, "Human Organ Traffic");
         dicLawName.Add("english_" + (int)public_status.C_death, "Capital Punishment");
@@ -416,8 +417,6 @@ public partial class Administrator : CustomStructure
         dicLawName.Add("korean_" + (int)public_status.Camping, "노숙");
         dicLawName.Add("korean_" + (int)public_status.Fastfood, "패스트푸드");
         dicLawName.Add("korean_" + (int)public_status.Luxuries, "사치품");
-        // This block has a Conscription entry. The English block above has none, so "english_"
-        // plus Conscription's value is absent from the dictionary.
         dicLawName.Add("korean_" + (int)public_status.Conscription, "징병제");
         dicLawName.Add("korean_" + (int)public_status.Slavery, "인신매매");
         dicLawName.Add("korean_" + (int)public_status.H_Organs, "장기매매");
