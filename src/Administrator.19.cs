@@ -63,7 +63,7 @@ public partial class Administrator : CustomStructure
         // Entries whose names contain spaces, apostrophes or hyphens, such as "St. George's" or
         // "Port-au-Prince", are kept as a single string. Code that splits these names or builds on
         // their text must not assume that a capital is one word.
-        dicCountryCapitalCityName.Add("40_english", "Pointe-noire");
+        dicCountryCapitalCityName.Add("40_english", "Brazzaville");
         dicCountryCapitalCityName.Add("41_english", "San Jose");
         dicCountryCapitalCityName.Add("42_english", "Yamoussoukro");
         dicCountryCapitalCityName.Add("43_english", "Zagreb");
@@ -267,7 +267,7 @@ public partial class Administrator : CustomStructure
         dicCountryCapitalCityName.Add("39_korean", "킨샤사");
         // Like its English counterpart, entry 40 is a standalone value, and the Korean and English
         // strings for a number are edited independently of each other.
-        dicCountryCapitalCityName.Add("40_korean", "푸앵트누아르");
+        dicCountryCapitalCityName.Add("40_korean", "브라자빌");
         dicCountryCapitalCityName.Add("41_korean", "산호세");
         dicCountryCapitalCityName.Add("42_korean", "야무스크로");
         dicCountryCapitalCityName.Add("43_korean", "자그레브");

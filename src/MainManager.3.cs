@@ -65,7 +65,7 @@ public partial class MainManager : CustomStructure
         dicCountryCapitalCityName.Add("37_english", "Bogota");
         dicCountryCapitalCityName.Add("38_english", "Moroni");
         dicCountryCapitalCityName.Add("39_english", "Kinshasa");
-        dicCountryCapitalCityName.Add("40_english", "Pointe-noire");
+        dicCountryCapitalCityName.Add("40_english", "Brazzaville");
         dicCountryCapitalCityName.Add("41_english", "San Jose");
         dicCountryCapitalCityName.Add("42_english", "Yamoussoukro");
         dicCountryCapitalCityName.Add("43_english", "Zagreb");
@@ -269,7 +269,7 @@ public partial class MainManager : CustomStructure
         dicCountryCapitalCityName.Add("37_korean", "보고타");
         dicCountryCapitalCityName.Add("38_korean", "모로니");
         dicCountryCapitalCityName.Add("39_korean", "킨샤사");
-        dicCountryCapitalCityName.Add("40_korean", "푸앵트누아르");
+        dicCountryCapitalCityName.Add("40_korean", "브라자빌");
         dicCountryCapitalCityName.Add("41_korean", "산호세");
         dicCountryCapitalCityName.Add("42_korean", "야무스크로");
         dicCountryCapitalCityName.Add("43_korean", "자그레브");
