@@ -693,11 +693,11 @@ public partial class Administrator : CustomStructure
             return;
         }
 
-        // A count of 0 is raised to 1, so any budget above -1e8 that truncates to 0 still builds
-        // one missile.
-        if (c == 0)
+        // A count of 0 or less is raised to 1, so any budget above -1e8 that truncates to 0 or
+        // below still builds one missile.
+        if (c <= 0)
         {
-            c++;
+            c = 1;
             // Each RandMissile call draws separately, so the per-missile and total figures come
             // from different random values.
             AddProductMissile_AI_InGame(cCode, GetRandomMissileName(), "E", RandMissileED_E(), (double)RandMissileED_E() * c, RandMissileKP_E(), RandMissileKP_E() * c, c, 50000.0, c * 50000.0);
@@ -765,13 +765,12 @@ public partial class Administrator : CustomStructure
 
         tempIndex = 0;
 
-        // Walks stock slots from index 0 upward. The inner scan always restarts at slot 0, so each
-        // pass only finds the first occupied slot. If that slot ends up in usingIndex_List, it is
-        // not cleared until later, and a second pass would pick the same slot again.
+        // Walks stock slots from index 0 upward. The inner scan resumes after the slot chosen on
+        // the previous pass, so each occupied slot is picked at most once.
+        int nextIndex = 0;
         for (int i = 0; i < 30; i++)
         {
-            int nextIndex = 0;
-            for (int j = 0; j < 30; j++)   // 최대 미사일 종류 30
+            for (int j = 0; j < 30 && nextIndex < 30; j++)   // 최대 미사일 종류 30
             {
                 if (arMissileIndex[cCode, nextIndex] == -1)   // -1이면 패스
                 {
@@ -809,6 +808,7 @@ public partial class Administrator : CustomStructure
                 break;
             }
             usingIndex_List.Add(nextIndex);   // 아니면
+            ++nextIndex;
         }
 
         tempEDA = 0;
