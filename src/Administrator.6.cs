@@ -69,7 +69,7 @@ public partial class Administrator : CustomStructure
                     }
                     else
                     {
-                        gdpMass += dicLawMass["n_pop_" + 4];
+                        popMass += dicLawMass["n_pop_" + 4];
                         gdpMass += dicLawMass["n_gdp_" + 4];
                         sMass -= 1;
                     }
@@ -83,7 +83,7 @@ public partial class Administrator : CustomStructure
                     else
                     {
                         popMass += dicLawMass["n_pop_" + 5];
-                        gdpMass += dicLawMass["n_pop_" + 5];
+                        gdpMass += dicLawMass["n_gdp_" + 5];
                         sMass -= 1;
                     }
 
@@ -321,7 +321,7 @@ public partial class Administrator : CustomStructure
                     else
                     {
                         popMass += dicLawMass["n_pop_" + 24];
-                        gdpMass += dicLawMass["p_gdp_" + 24];
+                        gdpMass += dicLawMass["n_gdp_" + 24];
                         sMass += 3;
                     }
 
