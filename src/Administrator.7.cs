@@ -293,7 +293,7 @@ public partial class Administrator : CustomStructure
     /// </summary>
     public void AchievementContinueCheck()
     {
-        if (PlayerPrefs.HasKey("Butcherer"))
+        if (!PlayerPrefs.HasKey("Butcherer"))
         {
             PlayerPrefs.SetString("Butcherer", "YOUR_ACHIEVEMENT_ID_BUTCHERER");
             AchievementGetPanelCome("Butcherer");
@@ -338,12 +338,14 @@ public partial class Administrator : CustomStructure
                 {
                     gameEndStatus = true;
                     WinGame();
+                    continue;
                 }
                 // 게임 파멸 - 사회기반
                 if (GetCountryStability(myCountryCode) < 0.75f || GetCountryPopulation(myCountryCode) <= 1)
                 {
                     gameEndStatus = true;
                     LoseGame();
+                    continue;
                 }
                 // 게임 파멸 - 국가 파산
                 double xcsa = GetEconomySize(myCountryCode);
