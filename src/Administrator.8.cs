@@ -320,6 +320,7 @@ public partial class Administrator : CustomStructure {
 				}
 			OBJspyLabelGroup[i].transform.localPosition = new Vector3(i % 2 == 0 ? -270 : 340, 200 - i/2 * 60, 0);
 			S_DSpyFlag[i].spriteName		= i.ToString();
+			diplomacySpyLabelGroupButtonScript[i].myCountryCode = i;
 			OBJspyLabelGroup[i].SetActive(true);
 			yield return new WaitForSeconds(0.01f);
 		}
@@ -412,8 +413,7 @@ public partial class Administrator : CustomStructure {
 	public void QuickSpyButtonClicked(int cCode){
 		beepSound.Play();
 		targetTerrorCountryCode = cCode;
-		// The send button targets this code, so only the quick view sets which country a spy goes
-		// to.
+		// The send button targets this code, so it sets which country a spy goes to.
 		lastClickedSpyCode = cCode;
 		OBJdiplomacyWindow.SetActive(false);
 		OBJintelligenceWindow.SetActive(true);
@@ -472,7 +472,7 @@ public partial class Administrator : CustomStructure {
 		}
 		listIntelligence[cCode].countryStability = GetCountryStability(cCode);
 		//결과창이 열려있을때 자동 업데이트
-		if(OBJintelligenceWindow.activeInHierarchy){
+		if(OBJintelligenceWindow.activeInHierarchy && lastClickedSpyCode == cCode){
 			OBJintelSendSpyButton.SetActive(true);
 			OBJintelProgress.SetActive(false);
 			UpdateIntelligenceMissile(cCode);
