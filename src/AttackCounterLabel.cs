@@ -13,11 +13,14 @@ public class AttackCounterLabel : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Commas are stripped before parsing; a non-numeric value throws.
+	/// Commas are stripped before parsing; a value that cannot be parsed is treated as zero.
 	/// </summary>
 	public void UpdateLabel()
 	{
-		intValue = int.Parse(inputScript.value.Replace(",", string.Empty));
+		if(!int.TryParse(inputScript.value.Replace(",", string.Empty), out intValue))
+		{
+			intValue = 0;
+		}
 		// Zero is special-cased because the "##,#" format prints an empty string for zero.
 		if(intValue == 0)
 		{

@@ -16,7 +16,10 @@ public class UnitCounterDownButton : MonoBehaviour
 		int intValue;
 		Admin.popSound.Play();
 		// The value is stored with thousands separators, so commas are removed before parsing.
-		intValue = int.Parse(attackCounterInput.value.Replace(",", string.Empty));
+		if(!int.TryParse(attackCounterInput.value.Replace(",", string.Empty), out intValue))
+		{
+			intValue = 0;
+		}
 		intValue -= amount;
 		// Results of zero or less are dropped, so the counter never goes below amount's step above
 		// zero; e.g. 100 minus 100 leaves 100 shown.

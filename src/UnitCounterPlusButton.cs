@@ -16,7 +16,10 @@ public class UnitCounterPlusButton : MonoBehaviour
 		int intValue;
 		Admin.popSound.Play();
 		// No upper bound is checked; a large value plus amount can overflow int.
-		intValue = int.Parse(attackCounterInput.value.Replace(",", string.Empty));
+		if(!int.TryParse(attackCounterInput.value.Replace(",", string.Empty), out intValue))
+		{
+			intValue = 0;
+		}
 		intValue += amount;
 		attackCounterInput.value = intValue.ToString("##,#");
 	}
