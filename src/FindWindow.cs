@@ -41,6 +41,8 @@ public class FindWindow : MonoBehaviour
 
     private bool first = true;
 
+    private Coroutine fillRoutine;
+
     /// <summary>
     /// The first enable builds the list and the favourite slots; later enables only reopen the
     /// window.
@@ -146,7 +148,8 @@ public class FindWindow : MonoBehaviour
         string inputtedText = L_InputText.text; //Get input text
         resultList = Admin.SearchCountry(inputtedText); //Receive result list
         resultCount = resultList.Count; //Count result coutry number
-        StartCoroutine(SearchResultActivate(resultCount, resultList));
+        if (fillRoutine != null) { StopCoroutine(fillRoutine); }
+        fillRoutine = StartCoroutine(SearchResultActivate(resultCount, resultList));
     }
 
     /// <summary>
@@ -174,7 +177,8 @@ public class FindWindow : MonoBehaviour
 
     public void ListAllCountries()
     {
-        StartCoroutine(ListAllCountriesCo());
+        if (fillRoutine != null) { StopCoroutine(fillRoutine); }
+        fillRoutine = StartCoroutine(ListAllCountriesCo());
     }
 
     /// <summary>
