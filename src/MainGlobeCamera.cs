@@ -58,7 +58,7 @@ public class MainGlobeCamera : MonoBehaviour {
 		//
 		// A. PivotZ축 정리
 		//
-		while((moveSaved == MM.cameraMoveCounter) && (tsPivot.eulerAngles.z > 5f && tsPivot.eulerAngles.z < 180f) || (tsPivot.eulerAngles.z > 180f && tsPivot.eulerAngles.z < 355f)) {
+		while((moveSaved == MM.cameraMoveCounter) && ((tsPivot.eulerAngles.z > 5f && tsPivot.eulerAngles.z < 180f) || (tsPivot.eulerAngles.z > 180f && tsPivot.eulerAngles.z < 355f))) {
 			float temp = tsPivot.eulerAngles.z;
 			if(temp > 5f && temp < 180f) {
 				tsPivot.Rotate(0f, 0f, 0f-0.8f);
