@@ -9,6 +9,7 @@ using GooglePlayGames.BasicApi.SavedGame;
 
 public partial class MainManager : CustomStructure
 {
+	private UISprite S_OceaniaSub;
 	//initialize countries
 	void Start()
 	{
@@ -166,8 +167,8 @@ public partial class MainManager : CustomStructure
 		S_CentralAfrica = GameObject.Find ("CeAfricaTab").GetComponent<UISprite> ();
 		S_EastAfrica = GameObject.Find ("EaAfricaTab").GetComponent<UISprite> ();
 		S_SouthAfrica = GameObject.Find ("SoAfricaTab").GetComponent<UISprite> ();
-		// The S_Oceania field is assigned again here, so from now on it refers to "Oceania2Tab".
-		S_Oceania = GameObject.Find ("Oceania2Tab").GetComponent<UISprite> ();
+		// The Oceania subregion tab is kept apart, so S_Oceania still refers to the region tab.
+		S_OceaniaSub = GameObject.Find ("Oceania2Tab").GetComponent<UISprite> ();
 
 
 
