@@ -69,7 +69,7 @@ public class PinchZoom : MonoBehaviour
             }
         }
 
-        // Wheel steps are not clamped, so the size can leave the 0.1 to 1.3 range the pinch keeps.
+        // Wheel steps are clamped to the same 0.1 to 1.3 range the pinch keeps.
         if (Input.GetAxis("Mouse ScrollWheel") > 0) // 마우스 휠을 올리면
         {
             camera.orthographicSize -= 0.1f;
@@ -79,6 +79,11 @@ public class PinchZoom : MonoBehaviour
         {
             camera.orthographicSize += 0.1f;
             ECamera.orthographicSize += 0.1f;
+        }
+        if (Input.GetAxis("Mouse ScrollWheel") != 0)
+        {
+            camera.orthographicSize = Mathf.Clamp(camera.orthographicSize, 0.1f, 1.3f);
+            ECamera.orthographicSize = Mathf.Clamp(camera.orthographicSize, 0.1f, 1.3f);
         }
     }
 }
