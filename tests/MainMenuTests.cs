@@ -233,7 +233,7 @@ public class MainMenuTests
 		Assert.Equal ("2 / 10", run.Text ("AchieveCount"));
 		Assert.True (run.Active ("Achieve_2_C") && run.Active ("Achieve_6_C"));
 		Assert.False (run.Active ("Achieve_1_C") || run.Active ("Achieve_7_C"));
-		Assert.True (Enumerable.Range (1, 10).All (i => run.Active ("Achieve_" + i)));
+		Assert.True (Enumerable.Range (1, 11).All (i => run.Active ("Achieve_" + i)));
 		run.Do ("click AchievementX");
 		Assert.False (run.Active ("AchievementPanel"));
 		run.NoExceptions ();

@@ -34,6 +34,12 @@ public class WarTests
 		run.Do ("click AttackMaxButton");
 		Assert.Equal ("309", CounterValue (run));
 		Assert.Equal ("309", run.Text ("AttackCounterL"));
+		// An emptied box counts as none: Yes fires nothing, and the arrows count on from zero.
+		run.Do ("type AttackCounterBox", "click AttackDecideYesButton");
+		Assert.Equal ("0", run.Text ("AttackCounterL"));
+		Assert.Equal (309, a.GetTotalProductMissileCount (106));
+		run.Do ("click UnitCounterPlusButton amount=1");
+		Assert.Equal ("1", CounterValue (run));
 
 		// More than the stock does nothing and leaves the window open.
 		run.Do ("type AttackCounterBox 400", "click AttackDecideYesButton");
@@ -183,6 +189,10 @@ public class WarTests
 		Assert.False (run.Active ("DSpyLabelGroup_1"));
 		run.Do ("click DiplomacySpyFindAllButton", "wait 7");
 		Assert.True (run.Active ("DSpyLabelGroup_194"));
+		// A row that the search had filled opens the country that "find all" put there.
+		run.Do ("click DSpyLabelGroup_0/DiplomacySpyLabelGroupButton", "wait 0.5");
+		Assert.Equal ("Afghanistan", run.Text ("IntelCountryName"));
+		run.Do ("click IntelligenceCloseButton");
 		run.Do ("click DiplomacyFriendshipTabButton");
 		Assert.True (run.Active ("DFShipTab"));
 		Assert.False (run.Active ("DSpyTab"));

@@ -219,7 +219,9 @@ public class WorldTests
 			Assert.Contains (Enumerable.Range (0, 20), i => run.Text ("NewsContent_" + i) == news);
 
 		Assert.False (run.Active ("ResultWindow"));
+		// A loss met in the same check as the win does not follow it.
 		a.mergedTimes = 98;
+		a.SetCountryStability (106, 0.5f);
 		run.Do ("wait 6");
 		Assert.True (run.Active ("ResultWindow"));
 		Assert.Equal ("You Win!", run.Text ("WinTitle"));
