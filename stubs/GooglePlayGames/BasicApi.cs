@@ -1,5 +1,5 @@
 // Stand-in for the namespaces GooglePlayGames.BasicApi and GooglePlayGames.BasicApi.SavedGame, which
-// MainManager.6.cs names in using lines and calls nothing from; a namespace exists only with a type in it.
+// MainManager.Startup.cs names in using lines and calls nothing from; a namespace exists only with a type in it.
 namespace GooglePlayGames.BasicApi {
 	static class Namespace {
 	}
