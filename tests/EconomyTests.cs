@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issue 6 jobs 2-7 from a trial start on Malaysia: a country's information, politics, missile
-/// production, sales, technology and science investment (job 1 is StartTests).
+/// The game scene's economy jobs from a trial start on Malaysia: a country's information, politics,
+/// missile production, sales, technology and science investment.
 /// </summary>
 public class EconomyTests
 {

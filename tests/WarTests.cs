@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The game scene's war and diplomacy jobs (issue 6, jobs 8-13; issue 3's attack), run from the start.
+/// The game scene's war and diplomacy jobs, run from the start.
 /// </summary>
 public class WarTests
 {

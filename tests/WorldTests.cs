@@ -4,8 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The game scene's find, news, help, intro, option, end and asteroid jobs (issue 6, jobs 14-20),
-/// run from the start.
+/// The game scene's find, news, help, intro, option, end and asteroid jobs, run from the start.
 /// </summary>
 public class WorldTests
 {
