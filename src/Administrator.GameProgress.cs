@@ -57,11 +57,11 @@ public partial class Administrator : CustomStructure
     /// </summary>
     private void AchievementNormalChecks()
     {
-        // dpw counts merges plus colonies. Because the tiers are an else-if chain, a pass checks
-        // only the highest tier reached. For example, dpw = 120 checks Conqueror alone, so a lower
-        // tier not yet held is not granted in that pass.
-        int dpw = mergedTimes + colonizedTimes;
-        if (dpw > 194)
+        // conquestCount counts merges plus colonies. Because the tiers are an else-if chain, a pass
+        // checks only the highest tier reached. For example, conquestCount = 120 checks Conqueror
+        // alone, so a lower tier not yet held is not granted in that pass.
+        int conquestCount = mergedTimes + colonizedTimes;
+        if (conquestCount > 194)
         {
             // The PlayerPrefs key marks the achievement as held, so the panel shows only once per
             // key.
@@ -78,7 +78,7 @@ public partial class Administrator : CustomStructure
                 }
             }
         }
-        else if (dpw > 99)
+        else if (conquestCount > 99)
         {
             if (!PlayerPrefs.HasKey("Conqueror"))
             {
@@ -93,7 +93,7 @@ public partial class Administrator : CustomStructure
                 }
             }
         }
-        else if (dpw > 49)
+        else if (conquestCount > 49)
         {
             if (!PlayerPrefs.HasKey("General"))
             {
@@ -108,7 +108,7 @@ public partial class Administrator : CustomStructure
                 }
             }
         }
-        else if (dpw > 4)
+        else if (conquestCount > 4)
         {
             if (!PlayerPrefs.HasKey("Beginner"))
             {
@@ -124,8 +124,7 @@ public partial class Administrator : CustomStructure
             }
         }
         // Destroyer
-        int apw = abandonedTimes;
-        if (apw > 49)
+        if (abandonedTimes > 49)
         {
             if (!PlayerPrefs.HasKey("Destroyer"))
             {
@@ -141,10 +140,10 @@ public partial class Administrator : CustomStructure
             }
         }
         // Leader
-        double dpi = GetEconomySize(myCountryCode);
+        double economySize = GetEconomySize(myCountryCode);
         // Leader needs more than 1.5 times the starting economy. For example, a start of 100 needs
         // more than 150.
-        if (dpi > initialEconomySize * 1.5)
+        if (economySize > initialEconomySize * 1.5)
         {
             if (!PlayerPrefs.HasKey("Leader"))
             {
@@ -160,7 +159,7 @@ public partial class Administrator : CustomStructure
             }
         }
         // Wise Leader
-        if (dpi > initialEconomySize * 2)
+        if (economySize > initialEconomySize * 2)
         {
             if (!PlayerPrefs.HasKey("Wise Leader"))
             {
@@ -175,8 +174,7 @@ public partial class Administrator : CustomStructure
                 }
             }
         }// Strategist
-        int pmc = pincerMovementCounter;
-        if (pmc > 49)
+        if (pincerMovementCounter > 49)
         {
             if (!PlayerPrefs.HasKey("Strategist"))
             {
@@ -192,8 +190,7 @@ public partial class Administrator : CustomStructure
             }
         }
         // Dictator
-        int dcs = colonizedTimes;
-        if (dcs > 29)
+        if (colonizedTimes > 29)
         {
             if (!PlayerPrefs.HasKey("Dictator"))
             {
@@ -332,9 +329,9 @@ public partial class Administrator : CustomStructure
             if (!gameEndStatus)
             {
                 // 게임 승리
-                int dpade = mergedTimes + colonizedTimes + abandonedTimes;
+                int takenCountryCount = mergedTimes + colonizedTimes + abandonedTimes;
                 // Merges, colonies and abandonments together must exceed 97 for a win.
-                if (dpade > 97)
+                if (takenCountryCount > 97)
                 {
                     gameEndStatus = true;
                     WinGame();
@@ -348,71 +345,71 @@ public partial class Administrator : CustomStructure
                     continue;
                 }
                 // 게임 파멸 - 국가 파산
-                double xcsa = GetEconomySize(myCountryCode);
-                double xtld = GetMilitaryBudget(myCountryCode);
+                double economySize = GetEconomySize(myCountryCode);
+                double militaryBudget = GetMilitaryBudget(myCountryCode);
 
                 // Tiers of bankruptcy: the larger the economy, the smaller the multiple of debt
                 // tolerated. For example, an economy of 3e11 falls into the >2e11 tier and loses
                 // when the military budget goes below -1.5e12.
-                if (xcsa > 500000000000)
+                if (economySize > 500000000000)
                 {
-                    if (xtld < -xcsa * 2.0f)
+                    if (militaryBudget < -economySize * 2.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 200000000000)
+                else if (economySize > 200000000000)
                 {
-                    if (xtld < -xcsa * 5.0f)
+                    if (militaryBudget < -economySize * 5.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 100000000000)
+                else if (economySize > 100000000000)
                 {
-                    if (xtld < -xcsa * 8.0f)
+                    if (militaryBudget < -economySize * 8.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 50000000000)
+                else if (economySize > 50000000000)
                 {
-                    if (xtld < -xcsa * 15.0f)
+                    if (militaryBudget < -economySize * 15.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 100000000000)
+                else if (economySize > 100000000000)
                 {
-                    if (xtld < -xcsa * 30.0f)
+                    if (militaryBudget < -economySize * 30.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 5000000000)
+                else if (economySize > 5000000000)
                 {
-                    if (xtld < -xcsa * 40.0f)
+                    if (militaryBudget < -economySize * 40.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 2500000000)
+                else if (economySize > 2500000000)
                 {
-                    if (xtld < -xcsa * 50.0f)
+                    if (militaryBudget < -economySize * 50.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
                     }
                 }
-                else if (xcsa > 1000000000)
+                else if (economySize > 1000000000)
                 {
-                    if (xtld < -xcsa * 60.0f)
+                    if (militaryBudget < -economySize * 60.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
@@ -421,7 +418,7 @@ public partial class Administrator : CustomStructure
                 else 
                 {
                     // The smallest economies tolerate debt up to 70 times their size.
-                    if (xtld < -xcsa * 70.0f)
+                    if (militaryBudget < -economySize * 70.0f)
                     {
                         gameEndStatus = true;
                         LoseGame();
@@ -468,34 +465,34 @@ public partial class Administrator : CustomStructure
 
     private IEnumerator RecoverFriendship()
     {
-        int q = UnityEngine.Random.Range(0, 115);
-        int w = UnityEngine.Random.Range(0, 115);
-        // This picks a random 80×80 block of country pairs. The start indices are 0–114, so for q
-        // = 100 the rows run from 100 to 179. Pairs below -35 are raised to -25 in both
+        int rowStart = UnityEngine.Random.Range(0, 115);
+        int colStart = UnityEngine.Random.Range(0, 115);
+        // This picks a random 80×80 block of country pairs. The start indices are 0–114, so for
+        // rowStart = 100 the rows run from 100 to 179. Pairs below -35 are raised to -25 in both
         // directions, which keeps the table symmetric for the pairs it touches.
-        for (int e = q; e < q + 80; e++)
+        for (int row = rowStart; row < rowStart + 80; row++)
         {
             // A short wait after each row spreads the work of the block over many frames.
             yield return new WaitForSeconds(0.01f);
-            for (int r = w; r < w + 80; r++)
+            for (int col = colStart; col < colStart + 80; col++)
             {
-                if (arFriendship[e, r] < -35)
+                if (arFriendship[row, col] < -35)
                 {
-                    arFriendship[e, r] = -25;
-                    arFriendship[r, e] = -25;
+                    arFriendship[row, col] = -25;
+                    arFriendship[col, row] = -25;
 
                 }
             }
         }
         // The player's own row gets a separate pass over 80 random countries, so the player also
         // benefits from each conference.
-        int t = UnityEngine.Random.Range(0, 115);
-        for (int y = t; y < t + 80; y++)
+        int playerColStart = UnityEngine.Random.Range(0, 115);
+        for (int other = playerColStart; other < playerColStart + 80; other++)
         {
-            if (arFriendship[myCountryCode, y] < -35)
+            if (arFriendship[myCountryCode, other] < -35)
             {
-                arFriendship[myCountryCode, y] = -25;
-                arFriendship[y, myCountryCode] = -25;
+                arFriendship[myCountryCode, other] = -25;
+                arFriendship[other, myCountryCode] = -25;
             }
         }
     }
