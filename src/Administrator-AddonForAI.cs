@@ -166,13 +166,13 @@ public partial class Administrator : CustomStructure
 	private int GetMaxAttackCountry(int deadCode)
 	{
 		double maxValue = 0;
-		int counter = 0;
+		int maxAttackerCode = 0;
 
 		for (int i = 0; i < 195; i++)
 		{
 			if (GotDamageStruct [deadCode].arGDP [i] > maxValue)
 			{
-				counter = i;
+				maxAttackerCode = i;
 				maxValue = GotDamageStruct [deadCode].arGDP [i];
 			}
 		}
@@ -182,7 +182,7 @@ public partial class Administrator : CustomStructure
 		if (maxValue == 0)
 			return UnityEngine.Random.Range (0, 195);
 		else
-			return counter;
+			return maxAttackerCode;
 	}
 
 	/// <summary>
@@ -207,15 +207,15 @@ public partial class Administrator : CustomStructure
 			AddAmountDamageGDP(targetCode, taATKEDA);
 
 			double cp = GetCountryPopulation(targetCode);
-			double san = GetEconomySize(targetCode);
+			double economySize = GetEconomySize(targetCode);
 
 			// The news never reports more losses than the country has. It leaves one unit, so a
 			// population of 500 hit for 800 is reported as 499.
 			if(cp - taATKPA < 0)
 				taATKPA = cp - 1;
 
-			if(san - taATKEDA < 0)
-				taATKEDA = san - 1;
+			if(economySize - taATKEDA < 0)
+				taATKEDA = economySize - 1;
 
 			DamageNews(targetCode, taATKPA, taATKEDA);
 		}
@@ -225,15 +225,15 @@ public partial class Administrator : CustomStructure
 			AddAmountDamageGDP(targetCode, tempAttackEDA);
 
 			double cp = GetCountryPopulation(targetCode); 
-			double san = GetEconomySize(targetCode);
+			double economySize = GetEconomySize(targetCode);
 
 			// In this branch the clamp overwrites tempAttackKPA and tempAttackEDA themselves. The
 			// stability loss and the damage memory below then see the clamped economy value.
 			if(cp - tempAttackKPA < 0)
 				tempAttackKPA = cp - 1;
 
-			if(san - tempAttackEDA < 0)
-				tempAttackEDA = san - 1;
+			if(economySize - tempAttackEDA < 0)
+				tempAttackEDA = economySize - 1;
 
 			DamageNews(targetCode, tempAttackKPA, tempAttackEDA);
 		}

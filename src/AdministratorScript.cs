@@ -629,17 +629,17 @@ public partial class Administrator : CustomStructure
 	}
 	
 	void AddGovernmentBudget(int cCode, double amount){
-		double tempInt = listGovernmentBudget[cCode];
-		tempInt+=amount;
+		double budget = listGovernmentBudget[cCode];
+		budget+=amount;
 		listGovernmentBudget.RemoveAt(cCode);
-		listGovernmentBudget.Insert(cCode,tempInt);
+		listGovernmentBudget.Insert(cCode,budget);
 	}
 	
 	public void AddMilitaryBudget(int cCode, double amount) {
-		double tempInt = listMilitaryBudget[cCode];
-		tempInt+=amount;
+		double budget = listMilitaryBudget[cCode];
+		budget+=amount;
 		listMilitaryBudget.RemoveAt(cCode);
-		listMilitaryBudget.Insert(cCode,tempInt);
+		listMilitaryBudget.Insert(cCode,budget);
 	}
 	
 	public void SubIncomeTaxRate(int cCode, float amount) {
@@ -664,17 +664,17 @@ public partial class Administrator : CustomStructure
 	}
 	
 	public void SubMilitaryBudget(int cCode, double amount) {
-		double tempInt = listMilitaryBudget[cCode];
-		tempInt-=amount;
+		double budget = listMilitaryBudget[cCode];
+		budget-=amount;
 		listMilitaryBudget.RemoveAt(cCode);
-		listMilitaryBudget.Insert(cCode,tempInt);
+		listMilitaryBudget.Insert(cCode,budget);
 	}
 	
 	void SubGovernmentBudget(int cCode, double amount){
-		double tempInt = listGovernmentBudget[cCode];
-		tempInt-=amount;
+		double budget = listGovernmentBudget[cCode];
+		budget-=amount;
 		listGovernmentBudget.RemoveAt(cCode);
-		listGovernmentBudget.Insert(cCode,tempInt);
+		listGovernmentBudget.Insert(cCode,budget);
 	}
 	
 	void SetGovernmentBudget(int cCode, double amount) {

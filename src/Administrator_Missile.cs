@@ -9,7 +9,7 @@ public partial class Administrator : CustomStructure
 	/// </summary>
 	public List<MissileData> SaveMissileData2()
 	{
-		List<MissileData> ListPromise = new List<MissileData>();
+		List<MissileData> missileRecords = new List<MissileData>();
 		for (int i = 0; i < OBJmissileS1.Length; i++) {
 			// Only active objects are saved; pooled missiles that are deactivated are treated as
 			// not in flight. The companion arrays are read at the same index i, so each must be at
@@ -52,7 +52,7 @@ public partial class Administrator : CustomStructure
 				// read through the matching OBJcCenterMisileS1 slot at the same index.
 				CircleCenter _CC = OBJcCenterMisileS1 [i].GetComponent<CircleCenter> ();
 				m.spinCount = _CC.spinCount;
-				ListPromise.Add (m);
+				missileRecords.Add (m);
 			}
 		}
 		
@@ -83,7 +83,7 @@ public partial class Administrator : CustomStructure
 				
 				CircleCenter _CC = OBJcCenterMisileS2 [i].GetComponent<CircleCenter> ();
 				m.spinCount = _CC.spinCount;
-				ListPromise.Add (m);
+				missileRecords.Add (m);
 			}
 		}
 		
@@ -112,7 +112,7 @@ public partial class Administrator : CustomStructure
 				
 				CircleCenter _CC = OBJcCenterMisileS3 [i].GetComponent<CircleCenter> ();
 				m.spinCount = _CC.spinCount;
-				ListPromise.Add (m);
+				missileRecords.Add (m);
 			}
 		}
 		
@@ -141,7 +141,7 @@ public partial class Administrator : CustomStructure
 				
 				CircleCenter _CC = OBJcCenterMissileB1 [i].GetComponent<CircleCenter> ();
 				m.spinCount = _CC.spinCount;
-				ListPromise.Add (m);
+				missileRecords.Add (m);
 			}
 		}
 		
@@ -170,7 +170,7 @@ public partial class Administrator : CustomStructure
 				
 				CircleCenter _CC = OBJcCenterMissileB2 [i].GetComponent<CircleCenter> ();
 				m.spinCount = _CC.spinCount;
-				ListPromise.Add (m);
+				missileRecords.Add (m);
 			}
 		}
 		
@@ -199,11 +199,11 @@ public partial class Administrator : CustomStructure
 				
 				CircleCenter _CC = OBJcCenterMissileB3 [i].GetComponent<CircleCenter> ();
 				m.spinCount = _CC.spinCount;
-				ListPromise.Add (m);
+				missileRecords.Add (m);
 			}
 		}
 		// Order in the list is S1, S2, S3, B1, B2, B3, and within a pool by ascending array index.
-		return ListPromise;
+		return missileRecords;
 	}
 	
 	
