@@ -111,29 +111,28 @@ public partial class Administrator : CustomStructure {
 	public void DoPincerMovement(){
 		if(pincerMovementOn){
 			pincerMovementCounter++;
-			int useMissileCountAI = GetTotalProductMissileCount(selectedPincerCountryCode);
-			if(useMissileCountAI > 0){
-				DamageStruct whatDamage = new DamageStruct();
+			int allyStock = GetTotalProductMissileCount(selectedPincerCountryCode);
+			if(allyStock > 0){
 				// With UnityEngine.Random's int overload the upper bound is exclusive, so this
-				// draws from 1 up to useMissileCountAI-1. When the count is 1 it returns 1.
-				int missileIndex = UnityEngine.Random.Range(1, useMissileCountAI);
-				whatDamage = UseProductMissile_AI(selectedPincerCountryCode, missileIndex);
+				// draws from 1 up to allyStock-1. When the count is 1 it returns 1.
+				int pincerUseCount = UnityEngine.Random.Range(1, allyStock);
+				DamageStruct whatDamage = UseProductMissile_AI(selectedPincerCountryCode, pincerUseCount);
 				// If either damage value is zero, the method returns and no pincer missile is
 				// launched. The stock call above has already run.
 				if(whatDamage.tempEDA == 0 || whatDamage.tempKPA == 0){
 					return;
 				}
 				// Uses the same count rule as AttackSetting: one applied launch, plus up to two
-				// visual ones. All of them share the same damage struct and missile index.
-				if(useMissileCountAI == 1){
-					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, true, whatDamage, missileIndex);
-				}else if(useMissileCountAI == 2){
-					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, true, whatDamage, missileIndex);
-					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, false, whatDamage, missileIndex);
+				// visual ones. All of them share the same damage struct and count.
+				if(allyStock == 1){
+					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, true, whatDamage, pincerUseCount);
+				}else if(allyStock == 2){
+					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, true, whatDamage, pincerUseCount);
+					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, false, whatDamage, pincerUseCount);
 				}else{
-					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, true, whatDamage, missileIndex);
-					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, false, whatDamage, missileIndex);
-					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, false, whatDamage, missileIndex);
+					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, true, whatDamage, pincerUseCount);
+					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, false, whatDamage, pincerUseCount);
+					SetAttack_AI(selectedPincerCountryCode, tempSelectedCountryCodeAttack, false, whatDamage, pincerUseCount);
 				}
 			}
 		}
@@ -160,8 +159,8 @@ public partial class Administrator : CustomStructure {
 	public void AttackStart(int attackerCode, int targetCode, Vector3 vOrigin, Vector3 vDestination, bool apply) {
 		if(Vector3.Distance(vOrigin, vDestination) > 1.1f){
 			// Random.Range(0, 3) with ints gives 0, 1 or 2, one value for each pool.
-			int missileIndex = UnityEngine.Random.Range(0, 3);
-			if(missileIndex == 0) {
+			int poolIndex = UnityEngine.Random.Range(0, 3);
+			if(poolIndex == 0) {
 				int availableNumber = listIndicatorB1False[0];
 				listIndicatorB1False.RemoveAt(0);
 				
@@ -265,7 +264,7 @@ public partial class Administrator : CustomStructure {
 				// Records the target as last attacked for every launch, including visual-only
 				// ones.
 				SetLastAttackedCountry(targetCode);
-			}else if(missileIndex == 1) {
+			}else if(poolIndex == 1) {
 				// Same steps as the B1 branch, using the B2 pools.
 				int availableNumber = listIndicatorB2False[0];
 				listIndicatorB2False.RemoveAt(0);
@@ -340,7 +339,7 @@ public partial class Administrator : CustomStructure {
 					availableNumber,
 					listIndicatorB2False));
 				SetLastAttackedCountry(targetCode);
-			}else if(missileIndex == 2) {
+			}else if(poolIndex == 2) {
 				// Same steps as the B1 branch, using the B3 pools.
 				int availableNumber = listIndicatorB3False[0];
 				listIndicatorB3False.RemoveAt(0);
@@ -418,8 +417,8 @@ public partial class Administrator : CustomStructure {
 		}else{
 			// Short-range path: the circle center stays at the plain midpoint with no outward
 			// lift, so the arc is flatter.
-			int missileIndex = UnityEngine.Random.Range(0, 3);
-			if(missileIndex == 0) {
+			int poolIndex = UnityEngine.Random.Range(0, 3);
+			if(poolIndex == 0) {
 				int availableNumber = listIndicatorS1False[0];
 				listIndicatorS1False.RemoveAt(0);
 				
@@ -481,7 +480,7 @@ public partial class Administrator : CustomStructure {
 					availableNumber,
 					listIndicatorS1False));			
 				SetLastAttackedCountry(targetCode);
-			}else if(missileIndex == 1) {
+			}else if(poolIndex == 1) {
 				// Same steps as the S1 branch, using the S2 pools.
 				int availableNumber = listIndicatorS2False[0];
 				listIndicatorS2False.RemoveAt(0);
@@ -542,7 +541,7 @@ public partial class Administrator : CustomStructure {
 					availableNumber,
 					listIndicatorS2False));
 				SetLastAttackedCountry(targetCode);
-			}else if(missileIndex == 2) {
+			}else if(poolIndex == 2) {
 				// Same steps as the S1 branch, using the S3 pools.
 				int availableNumber = listIndicatorS3False[0];
 				listIndicatorS3False.RemoveAt(0);

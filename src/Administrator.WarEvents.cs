@@ -660,19 +660,19 @@ public partial class Administrator : CustomStructure {
 			
 		}
 		
-		int attackedPluginInt = GetLocationCode(targetCode);
-		int attackerPluginInt = GetLocationCode(attackerCode);
+		int targetLocationCode = GetLocationCode(targetCode);
+		int attackerLocationCode = GetLocationCode(attackerCode);
 		
 		if (attackerCode != myCountryCode) {
 			
 			// For computer attackers, nearby countries lose friendship only when the attacker is
 			// from a different location group. The loss is then 1 point, applied with a 2 in 3
 			// chance per country.
-			if (attackerPluginInt != attackedPluginInt) {
+			if (attackerLocationCode != targetLocationCode) {
 				
-				for (int i=0; i<LocationGroupStruct[attackedPluginInt].listLocationGroup.Count; i++) {
+				for (int i=0; i<LocationGroupStruct[targetLocationCode].listLocationGroup.Count; i++) {
 					
-					int temp = LocationGroupStruct[attackedPluginInt].listLocationGroup[i];
+					int temp = LocationGroupStruct[targetLocationCode].listLocationGroup[i];
 					
 					if (UnityEngine.Random.Range(0,3) != 0) {
 						arFriendship[attackerCode,temp] -= 1;
@@ -692,9 +692,9 @@ public partial class Administrator : CustomStructure {
 			
 		} else {
 			
-			for (int i=0; i<LocationGroupStruct[attackedPluginInt].listLocationGroup.Count; i++) {
+			for (int i=0; i<LocationGroupStruct[targetLocationCode].listLocationGroup.Count; i++) {
 				
-				int temp = LocationGroupStruct[attackedPluginInt].listLocationGroup[i];
+				int temp = LocationGroupStruct[targetLocationCode].listLocationGroup[i];
 				
 				// Each country in the target's location group has a 2 in 3 chance of losing
 				// friendship. The amount grows with the player's economy size and the population
