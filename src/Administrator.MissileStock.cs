@@ -28,21 +28,20 @@ public partial class Administrator : CustomStructure {
                     return;
             }
             //현재 label down에, 다운 눌러서 올라온 text down에  P변경
-            ProductMissile ptest1 = listMissileLabelOrder[selectedOrder - 1].GetComponent<ProductMissile>();
-            ProductMissile ptest2 = null;
+            ProductMissile PMSelectedOrder = listMissileLabelOrder[selectedOrder - 1].GetComponent<ProductMissile>();
+            ProductMissile PMSelectedOrderPlus1 = null;
 
-            ptest1 = listMissileLabelOrder[selectedOrder - 1].GetComponent<ProductMissile>();
             try
             {
-                ptest2 = listMissileLabelOrder[selectedOrder].GetComponent<ProductMissile>();
+                PMSelectedOrderPlus1 = listMissileLabelOrder[selectedOrder].GetComponent<ProductMissile>();
             }
             catch
             {
                 return;
             }
             //현재 PMLabel은 text down 원래 우선순위로
-            ptest1.SetOrder(selectedOrder + 1);
-            ptest2.SetOrder(selectedOrder);
+            PMSelectedOrder.SetOrder(selectedOrder + 1);
+            PMSelectedOrderPlus1.SetOrder(selectedOrder);
 
             //두개 바꾸기
             GameObject tempOBJ = listMissileLabelOrder[selectedOrder - 1];
@@ -150,17 +149,17 @@ public partial class Administrator : CustomStructure {
     }
     private int AddSellingMissile(int index, int sellingCount, double totalPrice)
     {
-        int missilecount = 0;
-        while (arMissileIndex[myCountryCode, missilecount] != index)
+        int missileRow = 0;
+        while (arMissileIndex[myCountryCode, missileRow] != index)
         {
-            missilecount++;
+            missileRow++;
         }
-        listSellingMissileName.Add(arMissileName[myCountryCode, missilecount]);
-        listSellingMissileSeries.Add(arMissileSeries[myCountryCode, missilecount]);
-        listSellingMissileEDam1.Add(arMissileEDamage1[myCountryCode, missilecount]);
-        listSellingMissileEDamAll.Add(arMissileEDamage1[myCountryCode, missilecount] * sellingCount);
-        listSellingMissileKP1.Add(arMissileKillingPower1[myCountryCode, missilecount]);
-        listSellingMissileKPA.Add(arMissileKillingPower1[myCountryCode, missilecount] * sellingCount);
+        listSellingMissileName.Add(arMissileName[myCountryCode, missileRow]);
+        listSellingMissileSeries.Add(arMissileSeries[myCountryCode, missileRow]);
+        listSellingMissileEDam1.Add(arMissileEDamage1[myCountryCode, missileRow]);
+        listSellingMissileEDamAll.Add(arMissileEDamage1[myCountryCode, missileRow] * sellingCount);
+        listSellingMissileKP1.Add(arMissileKillingPower1[myCountryCode, missileRow]);
+        listSellingMissileKPA.Add(arMissileKillingPower1[myCountryCode, missileRow] * sellingCount);
         listSellingMissileCount.Add(sellingCount);
         listSellingMissilePrice.Add(totalPrice);
 
@@ -183,7 +182,7 @@ public partial class Administrator : CustomStructure {
 
         LoadSellingMissile();
         UpdateSellingSlotLabel();
-        return missilecount;
+        return missileRow;
     }
 
     private void UpdateSellingSlotLabel()
