@@ -433,8 +433,7 @@ public partial class MainManager : CustomStructure
 		 */
 
 		mainMusic = gameObject.AddComponent<AudioSource>();
-		AudioClip stillSky = (AudioClip)Resources.Load("Audio/DesolateSpace");
-		mainMusic.clip = stillSky as AudioClip;
+		mainMusic.clip = (AudioClip)Resources.Load("Audio/DesolateSpace");
 		mainMusic.volume = 0.4f;
 		mainMusic.Play();
 		original_val_mainMusic = mainMusic.volume;
@@ -442,27 +441,23 @@ public partial class MainManager : CustomStructure
 
 		
 		beepSound = gameObject.AddComponent<AudioSource>();
-		AudioClip bpb = (AudioClip)Resources.Load("SFX/BeepSound");
-		beepSound.clip = bpb as AudioClip;
+		beepSound.clip = (AudioClip)Resources.Load("SFX/BeepSound");
 		beepSound.volume = 0.3f;
 		original_val_beepSound = beepSound.volume;
 
 		normalButtonSound = gameObject.AddComponent<AudioSource>();
-		AudioClip normalBs = (AudioClip)Resources.Load("SFX/NormalButtonSound");
-		normalButtonSound.clip = normalBs as AudioClip;
+		normalButtonSound.clip = (AudioClip)Resources.Load("SFX/NormalButtonSound");
 		normalButtonSound.volume = 1.0f;
 		original_val_normalButtonSound = normalButtonSound.volume;
 
 		slideSound = gameObject.AddComponent<AudioSource>();
-		AudioClip sldS = (AudioClip)Resources.Load("SFX/SlideSound");
-		slideSound.clip = sldS as AudioClip;
+		slideSound.clip = (AudioClip)Resources.Load("SFX/SlideSound");
 		slideSound.volume = 0.6f;
 		original_val_slideSound = slideSound.volume;
 
 
 		popSound = gameObject.AddComponent<AudioSource>();
-		AudioClip popS = (AudioClip)Resources.Load("SFX/PopSound");
-		popSound.clip = popS as AudioClip;
+		popSound.clip = (AudioClip)Resources.Load("SFX/PopSound");
 		popSound.volume = 0.6f;
 		original_val_popSound = popSound.volume;
 

@@ -593,7 +593,7 @@ public partial class MainManager : CustomStructure {
 			StartCoroutine (SelectPanelOff ());
 			// The edit panel labels are filled at the moment it slides in, from the currently
 			// clicked country.
-			InertCountryInfoIntoEditWindow ();
+			InsertCountryInfoIntoEditWindow ();
 		}
 	}
 	#endregion
@@ -613,7 +613,7 @@ public partial class MainManager : CustomStructure {
 	#endregion
 
 	#region editBtn Methods
-	private void InertCountryInfoIntoEditWindow () {
+	private void InsertCountryInfoIntoEditWindow () {
 		// The name lookup key is the country code plus the language, e.g. "12_" followed by the
 		// language value. A missing entry makes the indexer throw.
 		L_ECountryName.text = dicCountryName [clickedCountryCode + "_" + language];
@@ -755,19 +755,19 @@ public partial class MainManager : CustomStructure {
 	IEnumerator EditErrorSpawn (string e) {
 		// clickedCount is captured so the fade-out and hide run only if no new country was clicked
 		// during the wait. Otherwise the label is left visible.
-		int origianlCountry = clickedCount;
+		int savedClickCount = clickedCount;
 		L_EErrorMSG.gameObject.SetActive (true);
 		// The label is first set to alpha 0 instantly, then faded up to 1 over 0.3 s. It holds
 		// until 0.8 s, fades out over 0.3 s, and is hidden 0.3 s later.
-		TweenAlpha ta1 = TweenAlpha.Begin (L_EErrorMSG.gameObject, 0f, 0f);
+		TweenAlpha.Begin (L_EErrorMSG.gameObject, 0f, 0f);
 		L_EErrorMSG.text = e;
-		TweenAlpha ta2 = TweenAlpha.Begin (L_EErrorMSG.gameObject, 0.3f, 1f);
+		TweenAlpha.Begin (L_EErrorMSG.gameObject, 0.3f, 1f);
 		yield return new WaitForSeconds (0.8f);
-		if (origianlCountry == clickedCount) {
-			TweenAlpha ta3 = TweenAlpha.Begin (L_EErrorMSG.gameObject, 0.3f, 0f);
+		if (savedClickCount == clickedCount) {
+			TweenAlpha.Begin (L_EErrorMSG.gameObject, 0.3f, 0f);
 		}
 		yield return new WaitForSeconds (0.3f);
-		if (origianlCountry == clickedCount)
+		if (savedClickCount == clickedCount)
 			L_EErrorMSG.gameObject.SetActive (false);
 	}
 	#endregion
