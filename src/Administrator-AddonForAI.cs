@@ -198,8 +198,8 @@ public partial class Administrator : CustomStructure
 			double taATKPA = tempAttackKPA - (tempAttackKPA*(listUpgrade_md_data[current_md_level]*0.01));
 			double taATKEDA = tempAttackEDA - (tempAttackEDA*(listUpgrade_md_data[current_md_level]*0.01));
 
-			taATKPA = (double)System.Math.Truncate(taATKPA);
-			taATKEDA = (double)System.Math.Truncate(taATKEDA);
+			taATKPA = System.Math.Truncate(taATKPA);
+			taATKEDA = System.Math.Truncate(taATKEDA);
 
 			// The running damage totals get the full reduced amount. The clamping below changes
 			// only the figures passed to DamageNews.

@@ -174,8 +174,8 @@ public partial class Administrator : CustomStructure {
 		arFriendship[myCountryCode, diplomacyClickedPresentButtonCode] += increase / 2;
 		// The amount is entered in millions, so it is scaled by 1e6 before it moves from the
 		// player's budget to the target's.
-		SubMilitaryBudget(myCountryCode, (double)money * 1e6);
-		AddMilitaryBudget(diplomacyClickedPresentButtonCode, (double)money * 1e6);
+		SubMilitaryBudget(myCountryCode, money * 1e6);
+		AddMilitaryBudget(diplomacyClickedPresentButtonCode, money * 1e6);
 		MakeNews(myCountryCode, "provided " + money + " M$ to " + GetCountryName(diplomacyClickedPresentButtonCode) + ".");
 	}
 	
@@ -197,7 +197,7 @@ public partial class Administrator : CustomStructure {
 			OBJspyLabelGroup[i].name	= "DSpyLabelGroup_" + i.ToString();
 			OBJspyLabelGroup[i].transform.parent = OBJspyScrollView.transform;
 			OBJspyLabelGroup[i].transform.localScale = Vector3.one;
-			diplomacySpyLabelGroupButtonScript[i] = OBJspyLabelGroup[i].transform.GetChild(3).GetComponent<DiplomacySpyLabelGroupButton>() as DiplomacySpyLabelGroupButton;
+			diplomacySpyLabelGroupButtonScript[i] = OBJspyLabelGroup[i].transform.GetChild(3).GetComponent<DiplomacySpyLabelGroupButton>();
 			diplomacySpyLabelGroupButtonScript[i].myCountryCode = i;
 			// The child labels are found by their prefab names and renamed with the index straight
 			// away, so each Find picks up the newest clone's label.

@@ -812,7 +812,7 @@ public partial class Administrator : CustomStructure {
 	IEnumerator RotateMissileOneDiForLoad(GameObject OBJcCenter, GameObject OBJori, GameObject OBJdest, int index, List<int> listMissileIndicator) {
 		CircleCenter circleCenter = OBJcCenter.GetComponent<CircleCenter>();
 		float spinAngle = GetSpinAngle(OBJcCenter, OBJori, OBJdest);
-		float doneAngle = Mathf.Min((float)circleCenter.spinCount, Mathf.Abs(spinAngle));
+		float doneAngle = Mathf.Min(circleCenter.spinCount, Mathf.Abs(spinAngle));
 		OBJcCenter.transform.Rotate(0, doneAngle * Mathf.Sign(spinAngle), 0, Space.Self);
 		yield break;
 	}

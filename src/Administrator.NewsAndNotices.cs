@@ -269,11 +269,11 @@ public partial class Administrator : CustomStructure
 				{
 					// The date is CalenderDate plus the stored day count. For example, a stored
 					// count of 40 shows the date 40 days after CalenderDate.
-					L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ();
+					L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ();
 				}
 				else
 				{
-					L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+					L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 				}
 				L_NoticeContext.text = listNoticeContext[currentNewsPage-1];
 			} else {
@@ -288,7 +288,7 @@ public partial class Administrator : CustomStructure
 			if (currentNewsPage > 1) {
 				currentNewsPage--;
 				L_NoticeCount.text = (currentNewsPage).ToString () + " / " + listNoticeContext.Count.ToString ();
-				L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+				L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 				L_NoticeContext.text = listNoticeContext[currentNewsPage-1];
 			}
 		}
@@ -297,7 +297,7 @@ public partial class Administrator : CustomStructure
 			if (currentNewsPage < (listNoticeContext.Count)) {
 				currentNewsPage++;
 				L_NoticeCount.text = (currentNewsPage).ToString () + " / " + listNoticeContext.Count.ToString ();
-				L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+				L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 				L_NoticeContext.text = listNoticeContext[currentNewsPage-1];
 			}
 		}
@@ -312,7 +312,7 @@ public partial class Administrator : CustomStructure
 				// With the window open, the view stays on the current page and only the total
 				// count changes.
 				L_NoticeCount.text = currentNewsPage.ToString () + " / " + listNoticeContext.Count.ToString ();
-				L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+				L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 				L_NoticeContext.text = listNoticeContext [currentNewsPage - 1];
 			} else {
 				// With the window closed, a new notice starts a single flash, and only when
@@ -349,7 +349,7 @@ public partial class Administrator : CustomStructure
 					listCalenerCounter.RemoveAt (currentNewsPage - 1);
 					if (listNoticeContext.Count > 0) {
 						L_NoticeCount.text = currentNewsPage.ToString () + " / " + listNoticeContext.Count.ToString ();
-						L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+						L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 						L_NoticeContext.text = listNoticeContext [currentNewsPage - 1];
 					} else {
 						L_NoticeCount.text = string.Empty;
@@ -367,7 +367,7 @@ public partial class Administrator : CustomStructure
 					listNoticeContext.RemoveAt (currentNewsPage - 1);
 					listCalenerCounter.RemoveAt (currentNewsPage - 1);
 					L_NoticeCount.text = currentNewsPage.ToString () + " / " + listNoticeContext.Count.ToString ();
-					L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+					L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 					L_NoticeContext.text = listNoticeContext [currentNewsPage - 1];
 				} else if (currentNewsPage == listNoticeContext.Count) {
 					listNoticeContext.RemoveAt (currentNewsPage - 1);
@@ -376,7 +376,7 @@ public partial class Administrator : CustomStructure
 					// currentNewsPage-1 within range.
 					currentNewsPage--;
 					L_NoticeCount.text = currentNewsPage.ToString () + " / " + listNoticeContext.Count.ToString ();
-					L_NoticeDate.text = CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays((double)listCalenerCounter[currentNewsPage-1]).Year.ToString ();
+					L_NoticeDate.text = CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Day.ToString ()+". "+CalenderWhatMonthEnglish(listCalenerCounter[currentNewsPage-1])+". "+CalenderDate.AddDays(listCalenerCounter[currentNewsPage-1]).Year.ToString ();
 					L_NoticeContext.text = listNoticeContext [currentNewsPage - 1];
 				}
 			}

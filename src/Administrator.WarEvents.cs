@@ -135,9 +135,9 @@ public partial class Administrator : CustomStructure {
 					if (Application.systemLanguage == SystemLanguage.Korean) {
 						// The Korean notice puts the year first and the English one the day first.
 						// The month comes from CalenderWhatMonthEnglish in both.
-						NoticeNewsAdd(0,"과학자들은 커다란 소행성이 지구와 충돌할 것이라고 밝혔습니다!\n예상되는 충돌 날짜는 "+CalenderDate.AddDays((double)asteroidSpawnDateStamp).Year.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays((double)asteroidSpawnDateStamp).Day.ToString ());
+						NoticeNewsAdd(0,"과학자들은 커다란 소행성이 지구와 충돌할 것이라고 밝혔습니다!\n예상되는 충돌 날짜는 "+CalenderDate.AddDays(asteroidSpawnDateStamp).Year.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays(asteroidSpawnDateStamp).Day.ToString ());
 					} else {
-						NoticeNewsAdd(0,"Scientists have found that a big Asteroid is going to collide with the earth!\nEstimated collision date is "+CalenderDate.AddDays((double)asteroidSpawnDateStamp).Day.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays((double)asteroidSpawnDateStamp).Year.ToString ()+"");
+						NoticeNewsAdd(0,"Scientists have found that a big Asteroid is going to collide with the earth!\nEstimated collision date is "+CalenderDate.AddDays(asteroidSpawnDateStamp).Day.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays(asteroidSpawnDateStamp).Year.ToString ()+"");
 					}
 					
 					// When the asteroid was already visible at save time, its saved world position
@@ -158,9 +158,9 @@ public partial class Administrator : CustomStructure {
 					}
 					
 					if (Application.systemLanguage == SystemLanguage.Korean) {
-						NoticeNewsAdd(0,"과학자들은 커다란 소행성이 지구와 충돌할 것이라고 밝혔습니다!\n예상되는 충돌 날짜는 "+CalenderDate.AddDays((double)asteroidSpawnDateStamp).Year.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays((double)asteroidSpawnDateStamp).Day.ToString ());
+						NoticeNewsAdd(0,"과학자들은 커다란 소행성이 지구와 충돌할 것이라고 밝혔습니다!\n예상되는 충돌 날짜는 "+CalenderDate.AddDays(asteroidSpawnDateStamp).Year.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays(asteroidSpawnDateStamp).Day.ToString ());
 					} else {
-						NoticeNewsAdd(0,"Scientists have found that a big Asteroid is going to collide with the earth!\nEstimated collision date is "+CalenderDate.AddDays((double)asteroidSpawnDateStamp).Day.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays((double)asteroidSpawnDateStamp).Year.ToString ()+"");
+						NoticeNewsAdd(0,"Scientists have found that a big Asteroid is going to collide with the earth!\nEstimated collision date is "+CalenderDate.AddDays(asteroidSpawnDateStamp).Day.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidSpawnDateStamp) + " / " +CalenderDate.AddDays(asteroidSpawnDateStamp).Year.ToString ()+"");
 					}
 					
 					while (asteroidCount > 0) {
@@ -206,9 +206,9 @@ public partial class Administrator : CustomStructure {
 				asteroidSpawnDateStamp = asteroidCount;
 
 				if (Application.systemLanguage == SystemLanguage.Korean) {
-					NoticeNewsAdd(asteroidCount,"과학자들은 커다란 소행성이 지구와 충돌할 것이라고 밝혔습니다!\n예상되는 충돌 날짜는 "+CalenderDate.AddDays((double)asteroidCount).Year.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidCount) + " / " +CalenderDate.AddDays((double)asteroidCount).Day.ToString ());
+					NoticeNewsAdd(asteroidCount,"과학자들은 커다란 소행성이 지구와 충돌할 것이라고 밝혔습니다!\n예상되는 충돌 날짜는 "+CalenderDate.AddDays(asteroidCount).Year.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidCount) + " / " +CalenderDate.AddDays(asteroidCount).Day.ToString ());
 				} else {
-					NoticeNewsAdd(asteroidCount,"Scientists have found that a big Asteroid is going to collide with the earth!\nEstimated collision date is "+CalenderDate.AddDays((double)asteroidCount).Day.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidCount) + " / " +CalenderDate.AddDays((double)asteroidCount).Year.ToString ()+"");
+					NoticeNewsAdd(asteroidCount,"Scientists have found that a big Asteroid is going to collide with the earth!\nEstimated collision date is "+CalenderDate.AddDays(asteroidCount).Day.ToString ()+" / " + CalenderWhatMonthEnglish(asteroidCount) + " / " +CalenderDate.AddDays(asteroidCount).Year.ToString ()+"");
 				}
 				
 				while (asteroidCount > 0) {

@@ -18,7 +18,7 @@ public class HomeButton : MonoBehaviour {
 	void OnClick()
 	{
 		// The position dictionary is keyed by the country code as a string; a missing key throws.
-		temp = (Vector3) Admin.dicCountryPos[Admin.myCountryCode.ToString()];
+		temp = Admin.dicCountryPos[Admin.myCountryCode.ToString()];
 		Admin.SetNormalPoint(temp);
 		Admin.ClickedCountry(Admin.myCountryCode);
 		// The click count is raised before the automatic camera move starts.

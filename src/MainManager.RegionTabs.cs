@@ -23,11 +23,11 @@ public partial class MainManager : CustomStructure {
 
 		// Exactly one continent tab keeps the selected colour. Every other tab is reset first, so
 		// there is no need to track which one was lit before.
-		S_Europe.color = (Color)ColorDeselected;
-		S_Asia.color = (Color)ColorDeselected;
-		S_America.color = (Color)ColorDeselected;
-		S_Africa.color = (Color)ColorDeselected;
-		S_Oceania.color = (Color)ColorSelected;
+		S_Europe.color = ColorDeselected;
+		S_Asia.color = ColorDeselected;
+		S_America.color = ColorDeselected;
+		S_Africa.color = ColorDeselected;
+		S_Oceania.color = ColorSelected;
 		
 		// Only the Oceania tab group stays active. Leaving another group on would show that
 		// continent's sub-tabs next to Oceania's.
@@ -139,35 +139,35 @@ public partial class MainManager : CustomStructure {
 	/// Resets the Europe sub-tab colours only. A click handler then lights the one tab it owns.
 	/// </summary>
 	void EuropeSubTabOff () {
-		S_NorthernEurope.color = (Color)ColorDeselected;
-		S_EasternEurope.color = (Color)ColorDeselected;
-		S_WesternEurope.color = (Color)ColorDeselected;
-		S_SouthernEurope.color = (Color)ColorDeselected;
+		S_NorthernEurope.color = ColorDeselected;
+		S_EasternEurope.color = ColorDeselected;
+		S_WesternEurope.color = ColorDeselected;
+		S_SouthernEurope.color = ColorDeselected;
 	}
 	
 	
 	void AsiaSubTabOff () {
-		S_WestAsia.color = (Color)ColorDeselected;
-		S_SouthAsia.color = (Color)ColorDeselected;
-		S_EastAsia.color = (Color)ColorDeselected;
-		S_CentralAsia.color = (Color)ColorDeselected;
-		S_SouthEastAsia.color = (Color)ColorDeselected;
+		S_WestAsia.color = ColorDeselected;
+		S_SouthAsia.color = ColorDeselected;
+		S_EastAsia.color = ColorDeselected;
+		S_CentralAsia.color = ColorDeselected;
+		S_SouthEastAsia.color = ColorDeselected;
 	}
 	
 	
 	void AfricaSubTabOff () {
-		S_NorthAfrica.color = (Color)ColorDeselected;
-		S_WestAfrica.color = (Color)ColorDeselected;
-		S_CentralAfrica.color = (Color)ColorDeselected;
-		S_EastAfrica.color = (Color)ColorDeselected;
-		S_SouthAfrica.color= (Color)ColorDeselected;
+		S_NorthAfrica.color = ColorDeselected;
+		S_WestAfrica.color = ColorDeselected;
+		S_CentralAfrica.color = ColorDeselected;
+		S_EastAfrica.color = ColorDeselected;
+		S_SouthAfrica.color= ColorDeselected;
 	}
 	
 	
 	void AmericaSubTabOff () {		
-		S_NorthAmerica.color = (Color)ColorDeselected;
-		S_CentralAmerica.color = (Color)ColorDeselected;
-		S_SouthAmerica.color = (Color)ColorDeselected;
+		S_NorthAmerica.color = ColorDeselected;
+		S_CentralAmerica.color = ColorDeselected;
+		S_SouthAmerica.color = ColorDeselected;
 	}
 	
 	
@@ -261,7 +261,7 @@ public partial class MainManager : CustomStructure {
 		// because their groups are hidden.
 		AsiaSubTabOff();
 		
-		S_WestAsia.color = (Color)ColorSelected;
+		S_WestAsia.color = ColorSelected;
 		OBJweAsiaSV.SetActive(true);
 		
 		// All Asia buy buttons are hidden first, so only West Asia's button is shown. Its buy
@@ -344,7 +344,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		AsiaSubTabOff();
 		
-		S_SouthAsia.color = (Color)ColorSelected;
+		S_SouthAsia.color = ColorSelected;
 		OBJsoAsiaSV.SetActive(true);
 		
 		AsiaBuyButtonOff();
@@ -421,7 +421,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		AsiaSubTabOff();
 		
-		S_CentralAsia.color = (Color)ColorSelected;
+		S_CentralAsia.color = ColorSelected;
 		OBJceAsiaSV.SetActive(true);
 		
 		AsiaBuyButtonOff();
@@ -498,7 +498,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		AsiaSubTabOff();
 		
-		S_EastAsia.color = (Color)ColorSelected;
+		S_EastAsia.color = ColorSelected;
 		OBJeaAsiaSV.SetActive(true);
 		
 		
@@ -578,7 +578,7 @@ public partial class MainManager : CustomStructure {
 		
 		AsiaSubTabOff();
 		
-		S_SouthEastAsia.color = (Color)ColorSelected;
+		S_SouthEastAsia.color = ColorSelected;
 		OBJseAsiaSV.SetActive(true);
 		
 		
@@ -656,7 +656,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		EuropeSubTabOff();
 		
-		S_NorthernEurope.color = (Color)ColorSelected;
+		S_NorthernEurope.color = ColorSelected;
 		OBJnoEuropeSV.SetActive(true);
 		
 		EuropeBuyButtonOff();
@@ -763,7 +763,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		EuropeSubTabOff();
 		
-		S_WesternEurope.color = (Color)ColorSelected;
+		S_WesternEurope.color = ColorSelected;
 		OBJweEuropeSV.SetActive(true);
 		
 		EuropeBuyButtonOff();
@@ -863,7 +863,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		EuropeSubTabOff();
 		
-		S_SouthernEurope.color = (Color)ColorSelected;
+		S_SouthernEurope.color = ColorSelected;
 		OBJsoEuropeSV.SetActive(true);
 		
 		EuropeBuyButtonOff();
@@ -963,7 +963,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		EuropeSubTabOff();
 		
-		S_EasternEurope.color = (Color)ColorSelected;
+		S_EasternEurope.color = ColorSelected;
 		OBJeaEuropeSV.SetActive(true);
 		
 		EuropeBuyButtonOff();
@@ -1063,7 +1063,7 @@ public partial class MainManager : CustomStructure {
 		OceaniaSVOff();
 		AfricaSubTabOff();
 		
-		S_NorthAfrica.color = (Color)ColorSelected;
+		S_NorthAfrica.color = ColorSelected;
 		OBJnoAfricaSV .SetActive(true);
 		
 		
@@ -1167,7 +1167,7 @@ public partial class MainManager : CustomStructure {
 		
 		AfricaSubTabOff();
 		
-		S_WestAfrica.color = (Color)ColorSelected;
+		S_WestAfrica.color = ColorSelected;
 		OBJweAfricaSV.SetActive(true);
 		
 
