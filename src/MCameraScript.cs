@@ -49,7 +49,7 @@ public class MCameraScript : MonoBehaviour
                     // Starts the ray at the touch's world point and casts along the camera
                     // forward, as for an orthographic camera, where every screen point shares one
                     // direction.
-                    bool ifHit = Physics.Raycast(myCamera.ScreenToWorldPoint(Input.GetTouch(0).position), myForward, out hit);
+                    Physics.Raycast(myCamera.ScreenToWorldPoint(Input.GetTouch(0).position), myForward, out hit);
 
                     // Ignored while the camera pivot is auto-moving; the mouse path below has no
                     // such check.
@@ -62,7 +62,7 @@ public class MCameraScript : MonoBehaviour
                 else if(Admin.UImode == 1)
                 {
                     myForward = gameObject.transform.forward;
-                    bool ifHit = Physics.Raycast(myCamera.ScreenToWorldPoint(Input.GetTouch(0).position), myForward, out hit);
+                    Physics.Raycast(myCamera.ScreenToWorldPoint(Input.GetTouch(0).position), myForward, out hit);
 
                     if(hit.collider != null && hit.collider.tag == "City")
                     {
@@ -91,7 +91,7 @@ public class MCameraScript : MonoBehaviour
             if(Admin.UImode == 0)
             {
                 myForward = gameObject.transform.forward;
-                bool ifHit = Physics.Raycast(myCamera.ScreenToWorldPoint(Input.mousePosition), myForward, out hit);
+                Physics.Raycast(myCamera.ScreenToWorldPoint(Input.mousePosition), myForward, out hit);
 
                  
                 if(hit.collider != null && hit.collider.tag == "City" )
@@ -103,7 +103,7 @@ public class MCameraScript : MonoBehaviour
             else if(Admin.UImode == 1)
             {
                 myForward = gameObject.transform.forward;
-                bool ifHit = Physics.Raycast(myCamera.ScreenToWorldPoint(Input.mousePosition), myForward, out hit);
+                Physics.Raycast(myCamera.ScreenToWorldPoint(Input.mousePosition), myForward, out hit);
 
                 if(hit.collider != null && hit.collider.tag == "City")
                 {

@@ -122,12 +122,12 @@ public class MainGlobeCamera : MonoBehaviour {
 		Vector3 orthoVdest = new Vector3(vDest.x, 0f, vDest.z);
 
 		float vCameraAngle = Vector3.Angle(orthoVcamera, vCamera);
-		float orthoVdestAngle = Vector3.Angle(orthoVdest, vDest);
+		float vDestAngle = Vector3.Angle(orthoVdest, vDest);
 
 		if(vCamera.y < 0) vCameraAngle = 0f-vCameraAngle;
-		if(vDest.y < 0) orthoVdestAngle = 0f-orthoVdestAngle;
+		if(vDest.y < 0) vDestAngle = 0f-vDestAngle;
 
-		float ret = vCameraAngle - orthoVdestAngle;
+		float ret = vCameraAngle - vDestAngle;
 
 		return 0f-ret;
 	}

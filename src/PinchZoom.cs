@@ -47,12 +47,12 @@ public class PinchZoom : MonoBehaviour
             {
                 // Scales by the current size, so zoom speed stays proportional: size 1.0 with a 20
                 // px pinch adds 20 * 0.5 * 1.0 / 150, about 0.067.
-                float things = deltaMagnitudeDiff * orthoZoomSpeed * camera.orthographicSize / 150;
+                float sizeChange = deltaMagnitudeDiff * orthoZoomSpeed * camera.orthographicSize / 150;
                 // 직사각형 투영의 경우.
                 // 각각의 터치 간격에 따른 시야 크기를 변경한다.
-                camera.orthographicSize += things;
+                camera.orthographicSize += sizeChange;
 
-                ECamera.orthographicSize += things;
+                ECamera.orthographicSize += sizeChange;
 
                 camera.orthographicSize = Mathf.Clamp(camera.orthographicSize, 0.1f, 1.3f);
                 // Set from the clamped main camera size so both cameras end with the same size.
