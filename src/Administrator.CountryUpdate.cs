@@ -724,8 +724,7 @@ public partial class Administrator : CustomStructure
                     // multiplier ranges from 1 to 27. Example: popMass 500 with laws 13 and 14
                     // enacted gives 500 × 9 × 0.0001 = 0.45, then × 0.01 × dayFactor ≈ 0.0000308
                     // per tick.
-                    float tempPopmass = popMass *(dicLawTF[i + "_" + 13] ? 3.0f : 1.0f) * (dicLawTF[i + "_" + 14] ? 3.0f : 1.0f) * (dicLawTF[i + "_" + 28] ? 3.0f : 1.0f) * 0.0001f;
-                    popRate = tempPopmass;
+                    popRate = popMass *(dicLawTF[i + "_" + 13] ? 3.0f : 1.0f) * (dicLawTF[i + "_" + 14] ? 3.0f : 1.0f) * (dicLawTF[i + "_" + 28] ? 3.0f : 1.0f) * 0.0001f;
                     popRate *= 0.01f * dayFactor;
                     
                     // The stored growth rates are the per-tick fractions × 10000. For example,

@@ -935,12 +935,9 @@ public partial class Administrator : CustomStructure
                 OBJFriendshipGroup[i].SetActive(false);
             }
         }
-        List<int> listResult = new List<int>();
-        string st = L_DiplomacyFriendshipFinderLabel.text;
-
         // Results fill rows from index 0 in order, so row i shows the i-th match and not country
         // i.
-        listResult = SearchCountryFriendship(st);
+        List<int> listResult = SearchCountryFriendship(L_DiplomacyFriendshipFinderLabel.text);
         for (int i = 0; i < listResult.Count; i++)
         {
             // If the player starts another search while this coroutine is still filling rows, the

@@ -616,7 +616,6 @@ public partial class Administrator : CustomStructure
 		public void Sensitivity(float value){
 			option_sensitivity = value;
 			// The slider value is doubled. For example, 0.5 gives a camera sensitivity of 1.
-			float dimen = 2;
-			CamPivotScript.sensitivity = value * dimen;
+			CamPivotScript.sensitivity = value * 2;
 		}
 }
