@@ -214,7 +214,7 @@ public partial class Administrator : CustomStructure {
 			
 			// Every country starts with a fixed first report date and empty missile lists until a
 			// spy returns.
-			listIntelligence[i].dt = new DateTime(2015, 1, 1);
+			listIntelligence[i].dt = GameStartDate;
 			listIntelligence[i].listMissileName = new List<string>();
 			listIntelligence[i].listMissileEDamage = new List<double>();
 			listIntelligence[i].listMissileKPA = new List<double>();

@@ -99,8 +99,7 @@ public partial class Administrator : CustomStructure
 
         listAttackHelpText = new List<string>();
 
-        // The in-game calendar starts on 1 January 2015.
-        CalenderDate = new DateTime(2015, 1, 1, 0, 0, 0);
+        CalenderDate = GameStartDate;
         listMissileNameData = new List<string>();
 
         // Diplomacy
