@@ -9,7 +9,6 @@ using GooglePlayGames.BasicApi.SavedGame;
 
 public partial class MainManager : CustomStructure
 {
-	private UISprite S_OceaniaSub;
 	//initialize countries
 	void Start()
 	{
@@ -167,8 +166,6 @@ public partial class MainManager : CustomStructure
 		S_CentralAfrica = GameObject.Find ("CeAfricaTab").GetComponent<UISprite> ();
 		S_EastAfrica = GameObject.Find ("EaAfricaTab").GetComponent<UISprite> ();
 		S_SouthAfrica = GameObject.Find ("SoAfricaTab").GetComponent<UISprite> ();
-		// The Oceania subregion tab is kept apart, so S_Oceania still refers to the region tab.
-		S_OceaniaSub = GameObject.Find ("Oceania2Tab").GetComponent<UISprite> ();
 
 
 
