@@ -58,7 +58,7 @@ public partial class Administrator : CustomStructure {
             listCountryPopulation.Add(20804774);
             listCountryPopulation.Add(4272044);
             listCountryPopulation.Add(11258597);
-            listCountryPopulation.Add(11144420);
+            listCountryPopulation.Add(1153658);
             listCountryPopulation.Add(10740468);
             listCountryPopulation.Add(5640184);
             listCountryPopulation.Add(886313);

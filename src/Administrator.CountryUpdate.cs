@@ -845,12 +845,8 @@ public partial class Administrator : CustomStructure
                         UpdateOnUI(i);
                     }
                     
-                    // Stability from the law tally is applied only to the currently selected
-                    // country. Other countries keep their stored stability during this pass.
-                    if(selectedCountryCode == i)
-                    {
-                        UpdateCountryStability(i, sMass);
-                    }
+                    // Stability from the law tally is applied to every country in this pass.
+                    UpdateCountryStability(i, sMass);
                     // A population below 2 moves the country to status 3. Because of the clamp
                     // above, this triggers once population is clamped to 1 or falls under 2 by
                     // growth.

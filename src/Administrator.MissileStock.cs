@@ -225,10 +225,11 @@ public partial class Administrator : CustomStructure {
                     listSellingMissileKPA.RemoveAt(i);
                     listSellingMissileCount.RemoveAt(i);
                     listSellingMissilePrice.RemoveAt(i);
-                    // After removal the next sale shifts down into index i, and i is still
-                    // advanced, so that sale skips its decrement on this tick.
+                    // After removal the next sale shifts down into index i, so i steps back
+                    // and that sale still gets its decrement on this tick.
                     listSellingMissilePeriod.RemoveAt(i);
                     removedCount++;
+                    i--;
                 }
             }
             // The labels are only redrawn when something sold this tick.

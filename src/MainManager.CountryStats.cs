@@ -63,9 +63,7 @@ public partial class MainManager : CustomStructure
         listCountryPopulation.Add(20804774);
         listCountryPopulation.Add(4272044);
         listCountryPopulation.Add(11258597);
-        // This value repeats an earlier entry exactly. The repeat does not break anything, because
-        // lookups go by index, not by value.
-        listCountryPopulation.Add(11144420);
+        listCountryPopulation.Add(1153658);
         listCountryPopulation.Add(10740468);
         listCountryPopulation.Add(5640184);
         listCountryPopulation.Add(886313);
@@ -303,9 +301,7 @@ public partial class MainManager : CustomStructure
         listCountryGDPPC.Add(21722);
         listCountryGDPPC.Add(7843);
         listCountryGDPPC.Add(3478);
-        // This repeats an earlier per-head figure exactly. Equal values are allowed, because
-        // nothing here treats them as keys.
-        listCountryGDPPC.Add(24480);
+        listCountryGDPPC.Add(573);
         listCountryGDPPC.Add(510);
         listCountryGDPPC.Add(3739);
         listCountryGDPPC.Add(706);

@@ -53,6 +53,10 @@ public class EconomyTests
 		Assert.True (a.bottomBarOpen);
 		Assert.Equal ("BottomBarCome", bar.animation.playing);
 		Assert.Equal (180f, run.Find ("BottomBarCloseIcon").transform.localEulerAngles.y, 1);
+		// Cyprus shows a population of its own, not Belgium's ten times larger one.
+		run.Do ("wait 8", "tap City_45");
+		Assert.Equal ("Cyprus", run.Text ("CountryName"));
+		Assert.InRange (long.Parse (run.Text ("Population").Replace (",", "")), 1100000, 1200000);
 		run.NoExceptions ();
 	}
 
@@ -110,6 +114,11 @@ public class EconomyTests
 		Assert.Equal (tax5, a.GetIncomeTaxRate (5));
 		Assert.Equal (tax, a.GetIncomeTaxRate (my), 4);
 		Assert.True (a.dicLawTF [my + "_18"]);
+		// The laws move the stability of every country, not only of the one selected.
+		float myStability = a.GetCountryStability (my), boliviaStability = a.GetCountryStability (20);
+		run.Do ("wait 20");
+		Assert.NotEqual (myStability, a.GetCountryStability (my));
+		Assert.NotEqual (boliviaStability, a.GetCountryStability (20));
 		run.Do ("click LButton1");
 		Assert.False (pw.activeInHierarchy);
 		run.NoExceptions ();
@@ -215,20 +224,25 @@ public class EconomyTests
 		Assert.Equal (upkeep * 40 / 50, a.arMissileMaintAll [my, k], 0);
 		// At 2 M$ a missile the buyer pays after 9 ticks of 2 s, the whole price into the budget.
 		Assert.Equal (9, a.listSellingMissilePeriod [0]);
+		// A second lot, listed a tick later, is paid on the tick after the first.
+		run.Do (sell, "type SellingCountL 10", "type SellingPrice1L 2", "click SellingDecideButton");
+		Assert.Equal (new[] { 8, 9 }, a.listSellingMissilePeriod);
 		run.Do ("click MilitarySellTabButton");
 		Assert.True (run.Active ("MilitaryBack4"));
 		Assert.False (run.Active ("MilitaryBack"));
 		Assert.Equal ("Hawk", run.Text ("MSellNameL0"));
 		Assert.Equal ("10", run.Text ("MSellCountL0"));
 		Assert.Equal ("20 M$", run.Text ("MSellPriceL0"));
-		Assert.Equal ("Selling Slots : 1 / 10", run.Text ("MSellTotalNum"));
+		Assert.Equal ("Selling Slots : 2 / 10", run.Text ("MSellTotalNum"));
 		double before = 0;
-		for (int i = 0; i < 300 && a.listSellingMissileName.Count > 0; i++) {
+		for (int i = 0; i < 300 && a.listSellingMissileName.Count > 1; i++) {
 			before = a.GetMilitaryBudget (my);
 			run.Do ("wait 0.1");
 		}
-		Assert.Empty (a.listSellingMissileName);
+		Assert.Single (a.listSellingMissileName);
 		Assert.Equal (20000000, a.GetMilitaryBudget (my) - before, 0);
+		run.Do ("wait 2.5");
+		Assert.Empty (a.listSellingMissileName);
 		Assert.False (run.Active ("MSellG0"));
 		Assert.Equal ("Selling Slots : 0 / 10", run.Text ("MSellTotalNum"));
 		run.NoExceptions ();

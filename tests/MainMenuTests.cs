@@ -102,6 +102,12 @@ public class MainMenuTests
 		Assert.Equal ("4,893,049 M$", run.Text ("E_GDPL"));
 		Assert.Equal ("East Asia", run.Text ("E_LocL"));
 		Assert.Equal ("364,485 km²", run.Text ("E_LandAreaL"));
+		// Guinea, picked after going back, shows its own per-head GDP, the one its game starts with.
+		SIS.IAPManager.RaisePurchaseSucceeded ("subpack_10");
+		run.Do ("call MainManager.EditWindowLeftArrowClicked", "wait 1.5", "click OuterAfricaTabButton", "click InnerTabButton groupCode=10",
+			"click CountrySelectGroup myCountryCode=70", "wait 1", "click CountrySelectRightArrow", "wait 1.5");
+		Assert.Equal ("Guinea", run.Text ("E_CountryNameL"));
+		Assert.Equal ("573 $", run.Text ("E_GDPPCL"));
 
 		run.Do ("type E_CountryNameL", "call MainManager.EditWindowRightArrowClicked");
 		Assert.True (run.Active ("EditErrorMSG"));

@@ -264,7 +264,8 @@ public class WarTests
 		run.Do ("wait 13");
 		Assert.Empty (a.listTerror_Code);
 		Assert.InRange (friendship - Friendship (a, 106, 148), 45, 55);
-		Assert.Equal (stability - 0.0125f, a.GetCountryStability (148), 4);
+		// The terror takes 0.0125; Samoa's laws move its stability a little over the same days.
+		Assert.InRange (stability - a.GetCountryStability (148), 0.01f, 0.015f);
 		run.NoExceptions ();
 	}
 
